@@ -118,7 +118,7 @@ namespace ZalveRia
                 bool flag = decimal.TryParse(form.label4.Text, out weight);
                 if (!flag)
                 {
-                    MessageUtil.ShowMessageBox("获取净重失败.", "提示信息", MsgBoxType.MsgBoxTypeError, 0);
+                    MessageUtil.ShowMessageBox("获取净重失败.", "提示信息", MsgBoxType.MBT_ERROR, 0);
                     return;
                 }
                 form.timer1.Stop();
@@ -127,7 +127,7 @@ namespace ZalveRia
             }
             else
             {
-                MessageUtil.ShowMessageBox("商品数量必须大于零且必须处于稳定状态", "提示信息", MsgBoxType.MsgBoxTypeError, 0);
+                MessageUtil.ShowMessageBox("商品数量必须大于零且必须处于稳定状态", "提示信息", MsgBoxType.MBT_ERROR, 0);
 
             }
 

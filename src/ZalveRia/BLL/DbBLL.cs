@@ -5,10 +5,7 @@ using System.Collections.Generic;
 using DevExpress.XtraEditors;
 using NLog;
 using ZalveRia.DAL;
-using PosCommons.Util;
-using ZalveRia.Model;
 using System.Windows.Forms;
-using PosCommons.Code;
 using PosCommons.Model.Temp;
 
 namespace ZalveRia.BLL

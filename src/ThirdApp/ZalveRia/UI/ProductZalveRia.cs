@@ -16,6 +16,39 @@ namespace ZalveRia
     /// </summary>
     public partial class ProductZalveRia : Form
     {
+        #region 变量
+        //单据明细
+        private List<DeliveryItemDtlModel> items = null;
+        //查询到的单据
+        private List<DeliveryHeaderDtlModel> listH = null;
+        //明细：当前页、每页行数、总页数
+        private int currentP = 1;
+        private int pageS = 1;
+        private int pageT = 0;
+        //单据：当前页、每页行数、总页数
+        private int currentPP = 1;
+        private int pageSP = 1;
+        private int pageTP = 0;
+        //称重重量
+        private decimal weight = 0;
+        //称重弹窗
+        private GetWeightWin form = null;
+        //品类与品类当前页
+        private List<ProductCategoryModel> listC = null;
+        private int pageC = 0;
+        //商品与商品当前页
+        private List<PosCommons.Model.DistributeModel.ProductModel> listProduct = null;
+        private int pageProduct = 0;
+        //每页品类按钮数、商品按钮数
+        private const int catalogSize = 6;
+        private const int productSize = 23;
+        #endregion
+
+        public ProductZalveRia()
+        {
+            InitializeComponent();
+        }
+
         /// <summary> 
         /// 清理所有正在使用的资源。
         /// </summary>
@@ -190,7 +223,7 @@ namespace ZalveRia
                 if (!string.IsNullOrEmpty(txtProductId.Text.Trim()))
                 {
                     List<PosCommons.Model.DistributeModel.ProductModel> listP = null;
-                    ReturnBaseModel rbm = BLL.DbBLL.ProductDataByProductId(txtProductId.Text.Trim(), out listP);
+                    ReturnBaseModel rbm = BLL.DbBLL.ProductDataByProductId(txtProductId.Text.Trim(), ref listP);
                     if (!rbm.flag.Equals("S"))
                     {
                         MessageUtil.ShowMessageBox(rbm.msg, "提示信息", MsgBoxType.MBT_ERROR);
@@ -285,7 +318,7 @@ namespace ZalveRia
                     return;
                 }
                 List<FacilityModel> list = null;
-                ReturnBaseModel rbm = BLL.DbBLL.FacilityData(UserLoginModel.PRODUCT_STORE_ID, out list);
+                ReturnBaseModel rbm = BLL.DbBLL.FacilityData(UserLoginModel.PRODUCT_STORE_ID, ref list);
                 if (rbm.flag != "S")
                 {
                     MessageUtil.ShowMessageBox(rbm.msg, "提示信息", MsgBoxType.MBT_ERROR);
@@ -323,9 +356,9 @@ namespace ZalveRia
                 //用户ID
                 header.USER_ID = UserLoginModel.PARTY_ID;
                 //单据状态
-                header.DOC_STATUS = Convert.ToInt32(PosCommons.CommonMethod.DocStatus.confirm).ToString();
+                header.DOC_STATUS = Convert.ToInt32(PosCommons.CommonMethod.DocStatus.确认).ToString();
                 //业务状态
-                header.STATUS = Convert.ToInt32(PosCommons.CommonMethod.BusinessStatus.create).ToString();
+                header.STATUS = Convert.ToInt32(PosCommons.CommonMethod.BusinessStatus.新建).ToString();
                 //是否同步
                 header.IS_SYNC = "0";
                 //创建日期
@@ -337,8 +370,8 @@ namespace ZalveRia
 
                 header.MOVEMENT_TYPE_ID = "BZ";
                 //LAST_INVENTORY_STAMP-过账日期
-                DateTime LAST_INVENTORY_STAMP;
-                ReturnBaseModel rbm1 = PosCommons.Database.BLL.DbBLL.getPostingData(UserLoginModel.PRODUCT_STORE_ID, out LAST_INVENTORY_STAMP);
+                DateTime LAST_INVENTORY_STAMP = default(DateTime);
+                ReturnBaseModel rbm1 = PosCommons.Database.BLL.DbBLL.getPostingData(UserLoginModel.PRODUCT_STORE_ID, ref LAST_INVENTORY_STAMP);
                 if (!rbm1.flag.Equals("S"))
                 {
                     MessageUtil.ShowMessageBox(rbm1.msg, "提示信息", MsgBoxType.MBT_ERROR);
@@ -436,7 +469,7 @@ namespace ZalveRia
                 if (System.IO.File.Exists(filePath))
                 {
                     DeliveryMDBSModel mod = null;
-                    bool isa = PosCommons.CommonMethod.DevMethod.ReadFile<DeliveryMDBSModel>(filePath, out mod);
+                    bool isa = PosCommons.CommonMethod.DevMethod.ReadFile<DeliveryMDBSModel>(filePath, ref mod);
                     if (mod != null)
                     {
                         items = mod.items;
@@ -483,7 +516,7 @@ namespace ZalveRia
                 {
                     if (gvData.RowCount > 0)
                     {
-                        DialogResult dr = MessageDialog.showDialog("提示", MessageDialog.MessageDialogStyle.yesNoStyle, "存在未保存的数据,确定要查询单据吗？");
+                        DialogResult dr = MessageDialog.showDialog("提示", MessageDialog.MessageDialogStyle.Question, "存在未保存的数据,确定要查询单据吗？");
                         if (dr == DialogResult.Cancel)
                         {
                             return;
@@ -539,7 +572,7 @@ namespace ZalveRia
                     this.items = null;
                     currentP = 1;
                     pageT = 0;
-                    ReturnBaseModel b = BLL.DbBLL.DeliveryItemDataByDocId(mod.DOC_ID, out items);
+                    ReturnBaseModel b = BLL.DbBLL.DeliveryItemDataByDocId(mod.DOC_ID, ref items);
                     if (b.flag == "S")
                     {
                         gcData.DataSource = items;
@@ -628,7 +661,7 @@ namespace ZalveRia
         {
             string msg = null;
             //校验开始日期与结束日期
-            if (!PosCommons.CommonMethod.DevMethod.ValidateDate(Convert.ToDateTime(deStartDate.EditValue), Convert.ToDateTime(deEndDate.EditValue), out msg))
+            if (!PosCommons.CommonMethod.DevMethod.ValidateDate(Convert.ToDateTime(deStartDate.EditValue), Convert.ToDateTime(deEndDate.EditValue), ref msg))
             {
                 MessageUtil.ShowMessageBox(msg, "提示信息", MsgBoxType.MBT_ERROR);
                 return;
@@ -643,7 +676,7 @@ namespace ZalveRia
             pageT = 0;
             string start = Convert.ToDateTime(deStartDate.EditValue).ToString("yyyy-MM-dd HH:mm:ss");
             string end = Convert.ToDateTime(deEndDate.EditValue).AddDays(1).ToString("yyyy-MM-dd HH:mm:ss");
-            ReturnBaseModel rbm1 = BLL.DbBLL.DeliveryHeaderData(start, end, "STORETASTE", UserLoginModel.PRODUCT_STORE_ID, out listH);
+            ReturnBaseModel rbm1 = BLL.DbBLL.DeliveryHeaderData(start, end, "STORETASTE", UserLoginModel.PRODUCT_STORE_ID, ref listH);
             if (rbm1.flag == "S")
             {
                 gcHeaderData.DataSource = listH;
@@ -660,6 +693,224 @@ namespace ZalveRia
             {
                 MessageUtil.ShowMessageBox(rbm1.msg, "提示信息", MsgBoxType.MBT_ERROR);
             }
+        }
+        #endregion
+
+        #region 加载
+        private void ProductStockTransfer_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                //查询日期默认当天
+                deStartDate.EditValue = DateTime.Now.Date;
+                deEndDate.EditValue = DateTime.Now.Date;
+                syncStatus();
+                ProductZalveRia_Resize(sender, e);
+                //第一页品类
+                pageC = 0;
+                ReturnBaseModel rbm = BLL.DbBLL.ProductCategoryData(ref listC);
+                if (!rbm.flag.Equals("S"))
+                {
+                    MessageUtil.ShowMessageBox(rbm.msg, "提示信息", MsgBoxType.MBT_ERROR);
+                }
+                showCatalog();
+                //读取未保存的单据
+                readFile();
+                panel_product_catalog.Visible = true;
+            }
+            catch (Exception ex)
+            {
+                MessageUtil.ShowMessageBox(ex.Message, "提示信息", MsgBoxType.MBT_ERROR);
+            }
+        }
+        #endregion
+
+        #region 改变大小
+        private void ProductZalveRia_Resize(object sender, EventArgs e)
+        {
+            //每页行数 = (表格高度 - 列头 - 合计行) / 行高
+            pageS = (gcData.Height - gvData.ColumnPanelRowHeight - gvData.RowHeight) / gvData.RowHeight;
+            pageSP = (gcHeaderData.Height - gvHeaderData.ColumnPanelRowHeight - gvHeaderData.RowHeight) / gvHeaderData.RowHeight;
+            if (pageS < 1)
+            {
+                pageS = 1;
+            }
+            if (pageSP < 1)
+            {
+                pageSP = 1;
+            }
+        }
+        #endregion
+
+        #region 返回控制台
+        private void btnBackHome_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+        #endregion
+
+        #region 品类
+        //显示当前页的品类
+        void showCatalog()
+        {
+            for (int i = 0; i < catalogSize; i++)
+            {
+                SoundButton sb = (SoundButton)panel_catalog.Controls["btnCatalog_" + (i + 1)];
+                int index = pageC * catalogSize + i;
+                bool has = listC != null && index < listC.Count;
+                sb.Text = has ? listC[index].CATEGORY_NAME : "";
+                sb.Tag = has ? listC[index].PRODUCT_CATEGORY_ID : null;
+            }
+        }
+
+        private void btnCategory_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                SoundButton sb = sender as SoundButton;
+                if (sb == null || sb.Tag == null)
+                {
+                    return;
+                }
+                //第一页商品
+                listProduct = null;
+                pageProduct = 0;
+                ReturnBaseModel rbm = BLL.DbBLL.ProductData(sb.Tag.ToString(), ref listProduct);
+                if (!rbm.flag.Equals("S"))
+                {
+                    MessageUtil.ShowMessageBox(rbm.msg, "提示信息", MsgBoxType.MBT_ERROR);
+                }
+                showProduct();
+            }
+            catch (Exception ex)
+            {
+                MessageUtil.ShowMessageBox(ex.Message, "提示信息", MsgBoxType.MBT_ERROR);
+            }
+        }
+
+        private void btnCatalogUp_Click(object sender, EventArgs e)
+        {
+            if (pageC > 0)
+            {
+                pageC--;
+                showCatalog();
+            }
+        }
+
+        private void btnCatalogDown_Click(object sender, EventArgs e)
+        {
+            if (listC != null && (pageC + 1) * catalogSize < listC.Count)
+            {
+                pageC++;
+                showCatalog();
+            }
+        }
+        #endregion
+
+        #region 商品
+        //显示当前页的商品
+        void showProduct()
+        {
+            for (int i = 0; i < productSize; i++)
+            {
+                SoundButton sb = (SoundButton)panel_product.Controls["btnProduct_" + (i + 1)];
+                int index = pageProduct * productSize + i;
+                bool has = listProduct != null && index < listProduct.Count;
+                sb.Text = has ? listProduct[index].PRODUCT_NAME : "";
+                sb.Tag = has ? listProduct[index].PRODUCT_ID : null;
+            }
+        }
+
+        //点击商品与输入商品编号确认相同
+        private void btnProduct_Click(object sender, EventArgs e)
+        {
+            SoundButton sb = sender as SoundButton;
+            if (sb == null || sb.Tag == null)
+            {
+                return;
+            }
+            txtProductId.Text = sb.Tag.ToString();
+            btnOK_Click(sender, e);
+        }
+
+        private void btnProductUp_Click(object sender, EventArgs e)
+        {
+            if (pageProduct > 0)
+            {
+                pageProduct--;
+                showProduct();
+            }
+        }
+
+        private void btnProductDown_Click(object sender, EventArgs e)
+        {
+            if (listProduct != null && (pageProduct + 1) * productSize < listProduct.Count)
+            {
+                pageProduct++;
+                showProduct();
+            }
+        }
+        #endregion
+
+        #region 删除
+        //删除选中商品
+        private void btnDeleteProduct_Click(object sender, EventArgs e)
+        {
+            if (panel_query.Visible || items == null || gvData.RowCount <= 0)
+            {
+                return;
+            }
+            DeliveryItemDtlModel mod = (DeliveryItemDtlModel)this.gvData.GetFocusedRow();
+            if (mod != null)
+            {
+                items.Remove(mod);
+                gcData.RefreshDataSource();
+            }
+        }
+
+        //删除全部商品
+        private void btnDeleteAll_Click(object sender, EventArgs e)
+        {
+            if (panel_query.Visible || gvData.RowCount <= 0)
+            {
+                return;
+            }
+            DialogResult dr = MessageDialog.showDialog("提示", MessageDialog.MessageDialogStyle.Question, "确定要删除全部商品吗？");
+            if (dr != DialogResult.OK)
+            {
+                return;
+            }
+            this.items = null;
+            gcData.DataSource = null;
+        }
+        #endregion
+
+        #region 明细
+        void gvData_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+        {
+            //商品信息
+            DeliveryItemDtlModel mod = (DeliveryItemDtlModel)this.gvData.GetFocusedRow();
+            txtUnit.Text = mod == null ? "" : mod.UNIT_DESC;
+            txtCategory.Text = mod == null ? "" : mod.CATEGORY_NAME;
+            txtPrice.Text = mod == null || !mod.PRICE.HasValue ? "" : mod.PRICE.Value.ToString("0.00");
+
+            //改变分页
+            int fRowHandle = 0;
+            if (gvData.RowCount > 0)
+            {
+                fRowHandle = e.FocusedRowHandle;
+            }
+            this.currentP = (fRowHandle + 1) / pageS;
+            if ((fRowHandle + 1) % pageS > 0)
+            {
+                currentP = currentP + 1;
+            }
+            if (currentP == 0)
+            {
+                currentP = 1;
+            }
+            this.btnDataUP.Enabled = fRowHandle > 0;
+            this.btnDataDown.Enabled = gvData.RowCount > 0 && fRowHandle < gvData.RowCount - 1;
         }
         #endregion
 

@@ -7,12 +7,13 @@ using System.Data.SqlClient;
 using PosCommons.Model.DistributeModel;
 using PosCommons.Model;
 using System.Reflection;
-using PosCommons.Common.DataConvert;
+
 using PosCommons.Model.ProductStore;
 using PosCommons;
 using PosCommons.Model.ReceiveModel;
 using PosCommons.UUID;
-using PosCommons.Common.Encryption;
+using CommonMethod = PosCommons.CommonMethod;
+using UserModel = PosCommons.Model.UserModel;
 using PosCommons.Model.Temp;
 
 namespace ZalveRia.DAL
