@@ -25,8 +25,240 @@ namespace ZalveRia
 {
     public partial class PromotionApply : Form
     {
+        #region 变量
+
+        //明细
+        private List<PromoStoreRequestItem> items = null;
+        //申请单
+        private List<PromoStoreRequestHead> listH = null;
+        //明细当前页、每页行数、总页数
+        private int currentP = 1;
+        private int pageS = 0;
+        private int pageT = 0;
+        //申请单当前页、每页行数、总页数
+        private int currentPP = 1;
+        private int pageSP = 0;
+        private int pageTP = 0;
+        //品类、品类当前页
+        private List<ProductCategoryModel> listC = null;
+        private int currentC = 1;
+        //商品、商品当前页
+        private List<ProductModel> listP = null;
+        private int currentPr = 1;
+        //称重
+        private decimal weight = 0;
+        private GetWeightWin form = null;
+        private string productId = null;
+        //保存的单号
+        private string headDocId = null;
+        //查询的单号
+        private string rqId = null;
+        //促销折扣、促销时长
+        private decimal discountMon = 0;
+        private int promotionTimer = 0;
+        private PromotionWinNum promotionWinNum = null;
+
+        #endregion
+
+        public PromotionApply()
+        {
+            InitializeComponent();
+        }
+
+        #region 加载
+
+        private void PromotionApply_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                PromotionApply_Resize(sender, e);
+                syncStatus();
+                orderStatus();
+                deStartDate.EditValue = DateTime.Now.Date;
+                deEndDate.EditValue = DateTime.Now.Date;
+
+                ReturnBaseModel returnModel = DbBLL.ProductCategoryData(ref listC);
+                if (!returnModel.flag.Equals("S"))
+                {
+                    MessageUtil.ShowMessageBox(returnModel.msg, "提示信息");
+                }
+                showCatalog();
+                showProduct();
+                //上次未保存的明细
+                readFile();
+            }
+            catch (Exception ex)
+            {
+                MessageUtil.ShowMessageBox(ex.Message, "提示信息");
+            }
+        }
+
+        // 每页行数：表格高度减去列头与合计行
+        private void PromotionApply_Resize(object sender, EventArgs e)
+        {
+            pageS = Math.Max(1, (gcData.Height - gvData.ColumnPanelRowHeight - gvData.RowHeight) / gvData.RowHeight);
+            pageSP = Math.Max(1, (gcHeaderData.Height - gvHeaderData.ColumnPanelRowHeight - gvHeaderData.RowHeight) / gvHeaderData.RowHeight);
+        }
+
+        private void btnBackHome_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        #endregion
+
+        #region 品类
+
+        private void showCatalog()
+        {
+            SoundButton[] buttons = { btnCatalog_1, btnCatalog_2, btnCatalog_3, btnCatalog_4, btnCatalog_5, btnCatalog_6 };
+            for (int i = 0; i < buttons.Length; i++)
+            {
+                int index = (currentC - 1) * buttons.Length + i;
+                ProductCategoryModel category = listC != null && index < listC.Count ? listC[index] : null;
+                buttons[i].Tag = category;
+                buttons[i].Text = category == null ? "" : category.CATEGORY_NAME;
+                buttons[i].Enabled = category != null;
+            }
+        }
+
+        private void btnCategory_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ProductCategoryModel category = ((SoundButton)sender).Tag as ProductCategoryModel;
+                if (category == null)
+                {
+                    return;
+                }
+                listP = null;
+                currentPr = 1;
+                ReturnBaseModel returnModel = DbBLL.ProductData(category.PRODUCT_CATEGORY_ID, ref listP);
+                if (!returnModel.flag.Equals("S"))
+                {
+                    MessageUtil.ShowMessageBox(returnModel.msg, "提示信息");
+                }
+                showProduct();
+            }
+            catch (Exception ex)
+            {
+                MessageUtil.ShowMessageBox(ex.Message, "提示信息");
+            }
+        }
+
+        private void btnCatalogUp_Click(object sender, EventArgs e)
+        {
+            if (currentC > 1)
+            {
+                currentC--;
+                showCatalog();
+            }
+        }
+
+        private void btnCatalogDown_Click(object sender, EventArgs e)
+        {
+            if (listC != null && currentC * 6 < listC.Count)
+            {
+                currentC++;
+                showCatalog();
+            }
+        }
+
+        #endregion
+
+        #region 商品
+
+        private void showProduct()
+        {
+            SoundButton[] buttons = { btnProduct_1, btnProduct_2, btnProduct_3, btnProduct_4, btnProduct_5, btnProduct_6,
+                                      btnProduct_7, btnProduct_8, btnProduct_9, btnProduct_10, btnProduct_11, btnProduct_12,
+                                      btnProduct_13, btnProduct_14, btnProduct_15, btnProduct_16, btnProduct_17, btnProduct_18,
+                                      btnProduct_19, btnProduct_20, btnProduct_21, btnProduct_22, btnProduct_23 };
+            for (int i = 0; i < buttons.Length; i++)
+            {
+                int index = (currentPr - 1) * buttons.Length + i;
+                ProductModel product = listP != null && index < listP.Count ? listP[index] : null;
+                buttons[i].Tag = product;
+                buttons[i].Text = product == null ? "" : product.PRODUCT_NAME;
+                buttons[i].Enabled = product != null;
+            }
+        }
+
+        // 选择商品：同商品编号输入
+        private void btnProduct_Click(object sender, EventArgs e)
+        {
+            ProductModel product = ((SoundButton)sender).Tag as ProductModel;
+            if (product == null)
+            {
+                return;
+            }
+            txtProductId.Text = product.PRODUCT_ID;
+            btnOK_Click(sender, e);
+        }
+
+        private void btnProductUp_Click(object sender, EventArgs e)
+        {
+            if (currentPr > 1)
+            {
+                currentPr--;
+                showProduct();
+            }
+        }
+
+        private void btnProductDown_Click(object sender, EventArgs e)
+        {
+            if (listP != null && currentPr * 23 < listP.Count)
+            {
+                currentPr++;
+                showProduct();
+            }
+        }
+
+        #endregion
+
+        #region 删除
+
+        private void btnDeleteProduct_Click(object sender, EventArgs e)
+        {
+            if (panel_query.Visible || items == null || gvData.RowCount <= 0)
+            {
+                return;
+            }
+            items.Remove((PromoStoreRequestItem)gvData.GetFocusedRow());
+            gcData.RefreshDataSource();
+        }
+
+        private void btnDeleteAll_Click(object sender, EventArgs e)
+        {
+            if (panel_query.Visible || gvData.RowCount <= 0)
+            {
+                return;
+            }
+            if (MessageDialog.showDialog("提示", MessageDialog.MessageDialogStyle.Question, "确定要删除单据吗？") == DialogResult.Cancel)
+            {
+                return;
+            }
+            gcData.DataSource = null;
+            items = null;
+        }
+
+        #endregion
 
         #region 控制
+
+        // 明细焦点行：当前页与商品信息
+        private void gvData_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        {
+            PromoStoreRequestItem item = gvData.RowCount > 0 ? (PromoStoreRequestItem)gvData.GetFocusedRow() : null;
+            txtUnit.Text = item == null ? "" : (item.UNIT_DESC ?? item.PRIMARY_UNIT);
+            txtPrice.Text = item == null || item.PRICE == null ? "" : item.PRICE.Value.ToString("0.00");
+            int index = e.FocusedRowHandle < 0 ? 0 : e.FocusedRowHandle;
+            currentP = (index + 1) / pageS;
+            if ((index + 1) % pageS > 0)
+            {
+                currentP++;
+            }
+        }
 
         //上翻页
         private void btnDataUP_Click(object sender, EventArgs e)

@@ -2,7 +2,6 @@
 // namespaces), which no package registry serves. Built on System.Windows.Forms; only the members the
 // ZalveRia windows and PosCommons use.
 using System;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -57,8 +56,9 @@ namespace DevExpress.XtraEditors
             if (o.UseForeColor) ForeColor = Appearance.ForeColor;
             if (o.UseFont && Appearance.Font != null) Font = Appearance.Font;
             FlatStyle = buttonStyle != BorderStyles.Default || o.UseBackColor ? FlatStyle.Flat : FlatStyle.Standard;
-            FlatAppearance.BorderSize = buttonStyle == BorderStyles.NoBorder ? 0 : 1;
-            if (o.UseBorderColor) FlatAppearance.BorderColor = Appearance.BorderColor;
+            bool clearBorder = o.UseBorderColor && Appearance.BorderColor.A < 255;
+            FlatAppearance.BorderSize = buttonStyle == BorderStyles.NoBorder || clearBorder ? 0 : 1;
+            if (o.UseBorderColor && !clearBorder) FlatAppearance.BorderColor = Appearance.BorderColor;
         }
     }
 

@@ -35,7 +35,7 @@ namespace DevExpress.XtraGrid
             Controls.Add(Footer);
         }
 
-        internal DataGridView Display { get; }
+        internal GridDisplay Display { get; }
         internal Panel Footer { get; }
 
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
@@ -99,9 +99,19 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>The rows on screen; it never keeps the focus but hands it to the GridControl.</summary>
-        private sealed class GridDisplay : DataGridView
+        internal sealed class GridDisplay : DataGridView
         {
             private readonly GridControl owner;
+
+            /// <summary>True while a mouse click moves the current row (other moves are the control's own and are undone).</summary>
+            internal bool UserSelecting { get; private set; }
+
+            protected override void OnCellMouseDown(DataGridViewCellMouseEventArgs e)
+            {
+                UserSelecting = true;
+                try { base.OnCellMouseDown(e); }
+                finally { UserSelecting = false; }
+            }
 
             public GridDisplay(GridControl owner)
             {
@@ -115,6 +125,7 @@ namespace DevExpress.XtraGrid
                 MultiSelect = false;
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                 AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+                ScrollBars = ScrollBars.Vertical;
                 ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
                 EnableHeadersVisualStyles = false;
                 BackgroundColor = SystemColors.Window;
@@ -279,7 +290,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private const int InvalidRowHandle = int.MinValue;
         private int focusedRowHandle = InvalidRowHandle;
         private bool updating;
-        private DataGridView hooked;
+        private GridControl.GridDisplay hooked;
 
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridColumnCollection Columns { get; } = new GridColumnCollection();
@@ -291,7 +302,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
 
-        private DataGridView Display => GridControl?.Display;
+        private GridControl.GridDisplay Display => GridControl?.Display;
 
         public int RowCount => Display?.Rows.Count ?? 0;
 
@@ -328,7 +339,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void SelectRow()
         {
             DataGridView g = Display;
-            if (g == null || g.Columns.Count == 0) return;
+            if (g == null || g.Columns.Count == 0 || focusedRowHandle >= g.Rows.Count) return;
             updating = true;
             try
             {
@@ -344,7 +355,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal override void Populate(bool newSource)
         {
-            DataGridView g = Display;
+            GridControl.GridDisplay g = Display;
             if (g == null) return;
             Hook(g);
             var items = new List<object>();
@@ -354,8 +365,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             updating = true;
             try
             {
-                GridColumn sortedBy = g.SortedColumn?.Tag as GridColumn;
-                SortOrder order = g.SortOrder;
                 g.Rows.Clear();
                 g.Columns.Clear();
                 g.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.FontOr(g.Font);
@@ -367,20 +376,18 @@ namespace DevExpress.XtraGrid.Views.Grid
                     {
                         Name = c.Name, HeaderText = c.Caption, Tag = c, ReadOnly = true,
                         Width = c.Width, FillWeight = Math.Max(1, c.Width), MinimumWidth = 5,
-                        SortMode = OptionsCustomization.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable,
+                        SortMode = DataGridViewColumnSortMode.NotSortable,
                     });
                 }
                 if (g.Columns.Count > 0)
                 {
                     foreach (object item in items)
                     {
-                        var row = new DataGridViewRow { Tag = item };
+                        var row = (DataGridViewRow)g.RowTemplate.Clone();
+                        row.Tag = item;
                         row.CreateCells(g, g.Columns.Cast<DataGridViewColumn>().Select(dc => GetValue(item, ((GridColumn)dc.Tag).FieldName)).ToArray());
                         g.Rows.Add(row);
                     }
-                    DataGridViewColumn resort = g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(dc => dc.Tag == sortedBy);
-                    if (resort != null && order != SortOrder.None)
-                        g.Sort(resort, order == SortOrder.Ascending ? ListSortDirection.Ascending : ListSortDirection.Descending);
                 }
             }
             finally { updating = false; }
@@ -396,7 +403,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             return p?.GetValue(item);
         }
 
-        private void Hook(DataGridView g)
+        private void Hook(GridControl.GridDisplay g)
         {
             if (hooked == g) return;
             hooked = g;
@@ -408,11 +415,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             };
             g.CurrentCellChanged += (s, e) =>
             {
-                if (!updating && GridControl?.MainView == this && g.CurrentCell != null) SetFocusedRow(g.CurrentCell.RowIndex, false, false);
-            };
-            g.Sorted += (s, e) =>
-            {
-                if (GridControl?.MainView == this && g.CurrentCell != null) SetFocusedRow(g.CurrentCell.RowIndex, false, false);
+                if (updating || GridControl?.MainView != this || g.CurrentCell == null || g.CurrentCell.RowIndex == focusedRowHandle) return;
+                if (g.UserSelecting) SetFocusedRow(g.CurrentCell.RowIndex, false, false);
+                else if (g.IsHandleCreated) g.BeginInvoke((Action)SelectRow);
             };
             g.ColumnWidthChanged += (s, e) => UpdateFooter();
             g.Resize += (s, e) => UpdateFooter();

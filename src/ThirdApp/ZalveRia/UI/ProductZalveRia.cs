@@ -896,7 +896,7 @@ namespace ZalveRia
 
             //改变分页
             int fRowHandle = 0;
-            if (gvData.RowCount > 0)
+            if (gvData.RowCount > 0 && e.FocusedRowHandle >= 0)
             {
                 fRowHandle = e.FocusedRowHandle;
             }

@@ -173,10 +173,11 @@ namespace ZalveRia.DAL
             try
             {
                 StringBuilder sql = new StringBuilder();
-                sql.Append(" SELECT P.PRODUCT_ID,P.PRODUCT_NAME,P.SALE_UNIT AS PRIMARY_UNIT,P.SALE_PRICE,P.PRODUCT_BARCODE,U.DESCRIPTION AS UNIT_MEMO ");
+                sql.Append(" SELECT P.PRODUCT_ID,P.PRODUCT_NAME,P.SALE_UNIT AS PRIMARY_UNIT,P.SALE_PRICE,P.PRODUCT_BARCODE,U.DESCRIPTION AS UNIT_MEMO,C.FX_NAME AS CATEGORY_NAME ");
                 sql.Append(" FROM PRODUCT P ");
                 sql.Append(" INNER JOIN PRODUCT_STORE_IS_ENABLE PSIE ON P.PRODUCT_ID=PSIE.PRODUCT_ID ");
                 sql.Append(" LEFT JOIN UOM U ON U.UOM_ID=P.SALE_UNIT ");
+                sql.Append(" LEFT JOIN ZDEV_PARAM_CONTENT C ON C.FX_CODE=P.SML_PRODUCT_TYPE_ID AND C.FL_CODE='1002' ");
                 sql.Append(" WHERE PSIE.IS_ENABLE = 'Y' AND P.PRODUCT_ID=@PRODUCT_ID AND PSIE.PRODUCT_STORE_ID=@PRODUCT_STORE_ID ");
 
                 SqlParameter[] parameters ={
