@@ -32,6 +32,12 @@ namespace ZalveRia
 
         protected override void Dispose(bool disposing)
         {
+            //以对话框显示时释放即关闭：Mono下在对话框自身的事件中释放会使主窗口一直处于禁用状态
+            if (disposing && Modal)
+            {
+                Close();
+                return;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

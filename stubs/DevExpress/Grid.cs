@@ -139,6 +139,14 @@ namespace DevExpress.XtraGrid
                 if (!owner.Focused) owner.Focus();
             }
 
+            protected override void OnVisibleChanged(EventArgs e)
+            {
+                base.OnVisibleChanged(e);
+                if (!Visible) return;
+                ScrollBars = ScrollBars.None;
+                ScrollBars = ScrollBars.Vertical;
+            }
+
             protected override void OnGotFocus(EventArgs e)
             {
                 base.OnGotFocus(e);

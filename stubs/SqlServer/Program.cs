@@ -25,7 +25,15 @@ namespace SqlServerStandIn
             using (var sqlite = new SqliteRunner(database)) sqlite.Exec("PRAGMA journal_mode=WAL");
 
             var listener = new TcpListener(IPAddress.Loopback, port);
-            listener.Start();
+            try
+            {
+                listener.Start();
+            }
+            catch (SocketException e)
+            {
+                Console.Error.WriteLine("cannot listen on 127.0.0.1:" + port + ": " + e.Message);
+                return 1;
+            }
             Console.WriteLine("listening on 127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
             while (true)
             {
