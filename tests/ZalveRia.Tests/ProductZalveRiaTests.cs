@@ -137,6 +137,45 @@ namespace ZalveRia.Tests
         }
 
         [Fact]
+        public void Weighing_RefusesUnderloadOverloadZeroAndUnstableReadings()
+        {
+            Ui.Run(() =>
+            {
+                string scale = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "scale.txt");
+                File.WriteAllText(scale, "-1");
+                ProductZalveRia f = Open();
+                int stage = 0;
+                bool stayedOpen = true;
+                Ui.Answer(d =>
+                {
+                    if (d is MessageForm)
+                    {
+                        Ui.Messages.Add(((MessageForm)d).lblMessage.Text);
+                        d.DialogResult = DialogResult.OK;
+                        return false;
+                    }
+                    GetWeightWin w = (GetWeightWin)d;
+                    bool stable = w.stableStatus.bColor == Color.Red;
+                    string[] shown = { "欠载", "过载", "0.000", "0.300", "0.300" };
+                    if (w.label4.Text != shown[stage] || stable != (stage == 2 || stage == 4))
+                    {
+                        return false;
+                    }
+                    Ui.Call(f, "getWeight_Click");
+                    stayedOpen &= stage == 4 || w.DialogResult == DialogResult.None;
+                    File.WriteAllText(scale, new[] { "20", "0", "0.300", "0.300", "0.300" }[stage]);
+                    return ++stage == 5;
+                });
+                AddByCode(f, "10002");
+
+                Assert.True(stayedOpen);
+                //欠载、过载时不提示也不关闭；零重量与不稳定读数提示
+                Assert.Equal(new[] { "商品数量必须大于零且必须处于稳定状态", "商品数量必须大于零且必须处于稳定状态" }, Ui.Messages);
+                Assert.Equal(0.3m, Assert.Single(Items(f)).QUANTITY);
+            });
+        }
+
+        [Fact]
         public void AddByCode_UnknownCodeRefused_EmptyCodeIgnored()
         {
             Ui.Run(() =>
@@ -275,12 +314,17 @@ namespace ZalveRia.Tests
                 Assert.Equal("10001", item.PRODUCT_ID);
                 Assert.Equal(4m, item.QUANTITY);
 
+                //开始日期大于结束日期
+                Ui.Answer(Ui.Ok);
+                Ui.Field<DateEdit>(f, "deStartDate").EditValue = DateTime.Today.AddDays(1);
+                Assert.Equal("开始日期不能大于结束日期.", Ui.Messages.Last());
+
                 //制单
                 Ui.Call(f, "btn_order_Click");
                 Assert.False(Ui.Field<Panel>(f, "panel_query").Visible);
                 Assert.True(Ui.Field<Panel>(f, "panel_product_catalog").Visible);
                 Assert.Equal(0, Ui.Field<GridView>(f, "gvData").RowCount);
-                Assert.Empty(Ui.Messages.Skip(1));
+                Assert.Empty(Ui.Messages.Skip(2));
             });
         }
 

@@ -40,6 +40,7 @@ namespace ZalveRia.Tests
             Messages.Clear();
             answers.Clear();
             answered.Clear();
+            scheduled = false;
             thread.Start();
             Assert.True(thread.Join(TimeSpan.FromSeconds(90)), "UI thread hung");
             if (error != null) throw new Exception(error.Message, error);
@@ -63,10 +64,21 @@ namespace ZalveRia.Tests
             return true;
         }
 
+        private static bool scheduled;
+
+        /// <summary>Answers outside the timer's Tick, so that a dialog an answer opens is answered too (Mono does not re-enter a busy timer).</summary>
         private static void Watch()
         {
+            if (scheduled) return;
             Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
             if (dialog == null) return;
+            scheduled = true;
+            dialog.BeginInvoke(new Action(() => { scheduled = false; Answer(dialog); }));
+        }
+
+        private static void Answer(Form dialog)
+        {
+            if (dialog.IsDisposed || !dialog.Visible || answered.Contains(dialog)) return;
             if (answers.Count == 0)
             {
                 Close(dialog, DialogResult.Cancel);
