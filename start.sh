@@ -4,10 +4,6 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build ZalveRia.sln -c Release
-work=$(mktemp -d)
-dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll 14331 "$work/pos.db" src/schema.sql stubs/SqlServer/sample-data.sql > "$work/sqlserver.log" 2>&1 &
-server=$!
-trap 'kill $server 2>/dev/null; rm -rf "$work"' EXIT
-for i in $(seq 1 100); do grep -q listening "$work/sqlserver.log" && break; sleep 0.2; done
+source stubs/SqlServer/serve.sh 14331
 cd example/PosHost/bin/Release/net48
 mono PosHost.exe "${1:-ProductZalveRia}"

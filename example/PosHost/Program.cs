@@ -1,3 +1,5 @@
+// Stand-in for the POS host program, which loads the ZalveRia module: it does only the host's part
+// (sets the logged-in store/user/scale from App.config and opens the window named on the command line).
 using System;
 using System.Configuration;
 using System.Windows.Forms;

@@ -34,30 +34,9 @@ namespace ZalveRia.Tests
             public decimal? ONHAND { get; set; }
         }
 
-        private static ProductZalveRia Open()
-        {
-            UserLoginModel.PRODUCT_STORE_ID = "S001";
-            UserLoginModel.PARTY_ID = "U001";
-            UserLoginModel.SCALE_ID = "SC01";
-            ProductZalveRia f = new ProductZalveRia();
-            f.Show();
-            return f;
-        }
-
         private static List<DeliveryItemDtlModel> Items(ProductZalveRia f)
         {
             return Ui.Field<List<DeliveryItemDtlModel>>(f, "items");
-        }
-
-        private static void SetNum(Form confirmNum, string num)
-        {
-            Ui.Field<TextEdit>(confirmNum, "textBox_num").Text = num;
-        }
-
-        /// <summary>ConfirmNum：输入数量并确认</summary>
-        private static Func<Form, bool> Num(string num)
-        {
-            return f => { SetNum(f, num); Ui.Call(f, "btnOK_Click"); return true; };
         }
 
         /// <summary>输入商品编号并确认</summary>
@@ -82,15 +61,15 @@ namespace ZalveRia.Tests
         {
             Ui.Run(() =>
             {
-                ProductZalveRia f = Open();
+                ProductZalveRia f = Ui.Open<ProductZalveRia>();
                 //先输入非法数据被拒绝，再输入 2
                 Ui.Answer(cn =>
                 {
                     cn.BeginInvoke(new Action(() =>
                     {
-                        SetNum(cn, "abc");
+                        Ui.SetNum(cn, "abc");
                         Ui.Call(cn, "btnOK_Click");
-                        SetNum(cn, "2");
+                        Ui.SetNum(cn, "2");
                         Ui.Call(cn, "btnOK_Click");
                     }));
                     return true;
@@ -116,7 +95,7 @@ namespace ZalveRia.Tests
             Ui.Run(() =>
             {
                 File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "scale.txt"), "0.456");
-                ProductZalveRia f = Open();
+                ProductZalveRia f = Ui.Open<ProductZalveRia>();
                 //读数稳定(红灯)后确认
                 Ui.Answer(w =>
                 {
@@ -143,7 +122,7 @@ namespace ZalveRia.Tests
             {
                 string scale = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "scale.txt");
                 File.WriteAllText(scale, "-1");
-                ProductZalveRia f = Open();
+                ProductZalveRia f = Ui.Open<ProductZalveRia>();
                 int stage = 0;
                 bool stayedOpen = true;
                 Ui.Answer(d =>
@@ -180,7 +159,7 @@ namespace ZalveRia.Tests
         {
             Ui.Run(() =>
             {
-                ProductZalveRia f = Open();
+                ProductZalveRia f = Ui.Open<ProductZalveRia>();
                 Ui.Answer(Ui.Ok);
                 AddByCode(f, "99999");
                 AddByCode(f, "");
@@ -195,7 +174,7 @@ namespace ZalveRia.Tests
         {
             Ui.Run(() =>
             {
-                ProductZalveRia f = Open();
+                ProductZalveRia f = Ui.Open<ProductZalveRia>();
                 SoundButton catalog1 = Ui.Field<SoundButton>(f, "btnCatalog_1");
                 SoundButton product1 = Ui.Field<SoundButton>(f, "btnProduct_1");
                 Assert.Equal("01", catalog1.Tag);
@@ -220,7 +199,7 @@ namespace ZalveRia.Tests
                 Ui.Call(f, "btnProductUp_Click");
                 Assert.Equal("10001", product1.Tag);
 
-                Ui.Answer(Num("3"));
+                Ui.Answer(Ui.Num("3"));
                 Ui.Call(f, "btnProduct_Click", product1, EventArgs.Empty);
                 Assert.Empty(Ui.Messages);
                 DeliveryItemDtlModel item = Assert.Single(Items(f));
@@ -234,9 +213,9 @@ namespace ZalveRia.Tests
         {
             Ui.Run(() =>
             {
-                ProductZalveRia f = Open();
+                ProductZalveRia f = Ui.Open<ProductZalveRia>();
                 GridView gvData = Ui.Field<GridView>(f, "gvData");
-                Ui.Answer(Num("1"), Num("2"), Num("3"));
+                Ui.Answer(Ui.Num("1"), Ui.Num("2"), Ui.Num("3"));
                 AddByCode(f, "10001");
                 AddByCode(f, "10001");
                 AddByCode(f, "10001");
@@ -259,8 +238,8 @@ namespace ZalveRia.Tests
         {
             Ui.Run(() =>
             {
-                ProductZalveRia f = Open();
-                Ui.Answer(Num("2"), Num("3"));
+                ProductZalveRia f = Ui.Open<ProductZalveRia>();
+                Ui.Answer(Ui.Num("2"), Ui.Num("3"));
                 AddByCode(f, "10001");
                 AddByCode(f, "10001");
                 string docId = Complete(f);
@@ -288,8 +267,8 @@ namespace ZalveRia.Tests
         {
             Ui.Run(() =>
             {
-                ProductZalveRia f = Open();
-                Ui.Answer(Num("4"));
+                ProductZalveRia f = Ui.Open<ProductZalveRia>();
+                Ui.Answer(Ui.Num("4"));
                 AddByCode(f, "10001");
                 string docId = Complete(f);
 
@@ -335,7 +314,7 @@ namespace ZalveRia.Tests
             {
                 string path = AppDomain.CurrentDomain.BaseDirectory + "MDBS";
                 File.WriteAllText(path, "{\"items\":[{\"PRODUCT_ID\":\"10001\",\"PRODUCT_NAME\":\"试尝\",\"QUANTITY\":5,\"FAULT_TYPE_ID\":\"10007\",\"FAULT_TYPE_MEMO\":\"试尝品\"}]}");
-                ProductZalveRia f = Open();
+                ProductZalveRia f = Ui.Open<ProductZalveRia>();
 
                 Assert.False(File.Exists(path));
                 DeliveryItemDtlModel item = Assert.Single(Items(f));

@@ -29,16 +29,6 @@ namespace ZalveRia.Tests
     [Collection("UI")]
     public class PromotionApplyTests
     {
-        private static PromotionApply Open()
-        {
-            UserLoginModel.PRODUCT_STORE_ID = "S001";
-            UserLoginModel.PARTY_ID = "U001";
-            UserLoginModel.SCALE_ID = "SC01";
-            PromotionApply f = new PromotionApply();
-            f.Show();
-            return f;
-        }
-
         private static List<PromoStoreRequestItem> Items(PromotionApply f)
         {
             return Ui.Field<List<PromoStoreRequestItem>>(f, "items");
@@ -48,12 +38,6 @@ namespace ZalveRia.Tests
         private static Func<Form, bool> Reason(string code)
         {
             return t => { Ui.Call(t, "btnType_Click", t.Controls.Find("btnType_" + code, true).Single(), EventArgs.Empty); return true; };
-        }
-
-        /// <summary>ConfirmNum：输入数量并确认</summary>
-        private static Func<Form, bool> Num(string num)
-        {
-            return cn => { Ui.Field<TextEdit>(cn, "textBox_num").Text = num; Ui.Call(cn, "btnOK_Click"); return true; };
         }
 
         /// <summary>促销设定：输入时长与折扣并按确定；被拒绝时答复提示并关闭对话框</summary>
@@ -99,9 +83,9 @@ namespace ZalveRia.Tests
             Ui.Run(() =>
             {
                 File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "scale.txt"), "1.250");
-                PromotionApply f = Open();
+                PromotionApply f = Ui.Open<PromotionApply>();
                 //商品编号：原因，再数量
-                Ui.Answer(Reason("01"), Num("2"));
+                Ui.Answer(Reason("01"), Ui.Num("2"));
                 Ui.Field<TextBox>(f, "txtProductId").Text = "10001";
                 Ui.Call(f, "btnOK_Click");
 
@@ -155,7 +139,7 @@ namespace ZalveRia.Tests
         {
             Ui.Run(() =>
             {
-                PromotionApply f = Open();
+                PromotionApply f = Ui.Open<PromotionApply>();
                 string[][] refused =
                 {
                     new[] { "", "0.8", "请输入促销时长！" },
@@ -187,8 +171,8 @@ namespace ZalveRia.Tests
         {
             Ui.Run(() =>
             {
-                PromotionApply f = Open();
-                Ui.Answer(Reason("01"), Num("3"));
+                PromotionApply f = Ui.Open<PromotionApply>();
+                Ui.Answer(Reason("01"), Ui.Num("3"));
                 Ui.Field<TextBox>(f, "txtProductId").Text = "10001";
                 Ui.Call(f, "btnOK_Click");
                 Ui.Answer(Ui.Ok);
@@ -249,7 +233,7 @@ namespace ZalveRia.Tests
 
             Ui.Run(() =>
             {
-                PromotionApply f = Open();
+                PromotionApply f = Ui.Open<PromotionApply>();
                 Ui.Call(f, "btnQuery_Click");
                 Assert.True(Ui.Field<Panel>(f, "panel_query").Visible);
 
@@ -288,7 +272,7 @@ namespace ZalveRia.Tests
                     }
                 };
                 File.WriteAllText(path, JsonConvert.SerializeObject(left));
-                PromotionApply f = Open();
+                PromotionApply f = Ui.Open<PromotionApply>();
                 Assert.False(File.Exists(path));
                 GridView gv = Ui.Field<GridView>(f, "gvData");
                 Assert.Equal(2, gv.RowCount);

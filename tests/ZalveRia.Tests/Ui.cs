@@ -4,6 +4,8 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using PosCommons.Model.UserModel;
 using PosCommons.UI;
 using Xunit;
 
@@ -91,6 +93,29 @@ namespace ZalveRia.Tests
                 answers.Dequeue();
                 answered.Add(dialog);
             }
+        }
+
+        /// <summary>Logs in to the demo store S001 as the host does, and opens a window.</summary>
+        public static T Open<T>() where T : Form, new()
+        {
+            UserLoginModel.PRODUCT_STORE_ID = "S001";
+            UserLoginModel.PARTY_ID = "U001";
+            UserLoginModel.SCALE_ID = "SC01";
+            T window = new T();
+            window.Show();
+            return window;
+        }
+
+        /// <summary>Types a quantity into ConfirmNum.</summary>
+        public static void SetNum(Form confirmNum, string num)
+        {
+            Field<TextEdit>(confirmNum, "textBox_num").Text = num;
+        }
+
+        /// <summary>Answers ConfirmNum with a quantity and 确认.</summary>
+        public static Func<Form, bool> Num(string num)
+        {
+            return f => { SetNum(f, num); Call(f, "btnOK_Click"); return true; };
         }
 
         /// <summary>Calls a private handler or method of a window, with (null, EventArgs.Empty) when no args are given.</summary>
