@@ -106,13 +106,6 @@ namespace DevExpress.XtraGrid
             /// <summary>True while a mouse click moves the current row (other moves are the control's own and are undone).</summary>
             internal bool UserSelecting { get; private set; }
 
-            protected override void OnCellMouseDown(DataGridViewCellMouseEventArgs e)
-            {
-                UserSelecting = true;
-                try { base.OnCellMouseDown(e); }
-                finally { UserSelecting = false; }
-            }
-
             public GridDisplay(GridControl owner)
             {
                 this.owner = owner;
@@ -135,7 +128,9 @@ namespace DevExpress.XtraGrid
 
             protected override void OnMouseDown(MouseEventArgs e)
             {
-                base.OnMouseDown(e);
+                UserSelecting = true;
+                try { base.OnMouseDown(e); }
+                finally { UserSelecting = false; }
                 if (!owner.Focused) owner.Focus();
             }
 
