@@ -26,6 +26,14 @@ namespace PosCommons.CommonMethod
         }
 
         /// <summary>
+        /// 对象写入JSON文件
+        /// </summary>
+        public static void WriteFile<T>(string filePath, T model)
+        {
+            File.WriteAllText(filePath, JsonConvert.SerializeObject(model));
+        }
+
+        /// <summary>
         /// 删除文件
         /// </summary>
         public static bool DeleteFile(string filePath)

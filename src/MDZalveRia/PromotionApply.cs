@@ -102,6 +102,11 @@ namespace ZalveRia
 
         private void btnBackHome_Click(object sender, EventArgs e)
         {
+            //保存未完成的明细
+            if (!panel_query.Visible && items != null && items.Count > 0)
+            {
+                DevMethod.WriteFile(AppDomain.CurrentDomain.BaseDirectory + "MDCXSQ", new PromoStoreRequestItemModel { items = items });
+            }
             this.Close();
         }
 
@@ -601,6 +606,7 @@ namespace ZalveRia
                 returnModel = DbBLL.InsertPromoModel(header, itemList);
                 if (returnModel != null && returnModel.flag.Equals("S"))
                 {
+                    items.Clear();
                     gcData.DataSource = null;
                     MessageUtil.ShowMessageBox("添加成功.", "提示信息");
                 }

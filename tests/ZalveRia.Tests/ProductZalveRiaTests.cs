@@ -313,14 +313,29 @@ namespace ZalveRia.Tests
             Ui.Run(() =>
             {
                 string path = AppDomain.CurrentDomain.BaseDirectory + "MDBS";
-                File.WriteAllText(path, "{\"items\":[{\"PRODUCT_ID\":\"10001\",\"PRODUCT_NAME\":\"试尝\",\"QUANTITY\":5,\"FAULT_TYPE_ID\":\"10007\",\"FAULT_TYPE_MEMO\":\"试尝品\"}]}");
                 ProductZalveRia f = Ui.Open<ProductZalveRia>();
+                Ui.Answer(Ui.Num("5"), Ui.Num("2"));
+                AddByCode(f, "10001");
+                AddByCode(f, "10003");
+                //返回控制台：保存未完成的明细
+                Ui.Call(f, "btnBackHome_Click");
+                Assert.True(File.Exists(path));
 
+                f = Ui.Open<ProductZalveRia>();
                 Assert.False(File.Exists(path));
-                DeliveryItemDtlModel item = Assert.Single(Items(f));
-                Assert.Equal("10001", item.PRODUCT_ID);
-                Assert.Equal(5m, item.QUANTITY);
-                Assert.Equal(1, Ui.Field<GridView>(f, "gvData").RowCount);
+                Assert.Equal(new[] { "10001", "10003" }, Items(f).Select(p => p.PRODUCT_ID));
+                Assert.Equal(new[] { 5m, 2m }, Items(f).Select(p => p.QUANTITY.Value));
+                Assert.Equal(2, Ui.Field<GridView>(f, "gvData").RowCount);
+
+                //完成后与查询到的单据明细：不写文件
+                Complete(f);
+                Ui.Call(f, "btnBackHome_Click");
+                Assert.False(File.Exists(path));
+                f = Ui.Open<ProductZalveRia>();
+                Ui.Call(f, "btnQuery_Click");
+                Assert.NotEmpty(Items(f));
+                Ui.Call(f, "btnBackHome_Click");
+                Assert.False(File.Exists(path));
             });
         }
     }

@@ -11,10 +11,8 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Newtonsoft.Json;
 using PosCommons.Database;
 using PosCommons.Model;
-using PosCommons.Model.DataExchange;
 using PosCommons.Model.Temp;
 using PosCommons.Model.UserModel;
 using PosCommons.UI;
@@ -206,6 +204,14 @@ namespace ZalveRia.Tests
                 PromoStoreRequestHead saved = new DataBase().GetDataSql<PromoStoreRequestHead>(
                     "SELECT * FROM PROMO_STORE_REQUEST_HEAD WHERE DOC_ID=@DOC_ID", new[] { new SqlParameter("@DOC_ID", docId) }).Single();
                 Assert.Equal(posting, saved.POSTING_DATE);
+
+                //下一张申请只含新加的商品
+                Ui.Answer(Reason("03"), Ui.Num("5"), Ui.Ok);
+                Ui.Field<TextBox>(f, "txtProductId").Text = "10003";
+                Ui.Call(f, "btnOK_Click");
+                Ui.Call(f, "btnComplete_Click");
+                Assert.Equal("S", DbBLL.PromoStoreRequestDataByDocId(Ui.Field<string>(f, "headDocId"), ref lines).flag);
+                Assert.Equal("10003", Assert.Single(lines).PRODUCT_ID);
             });
         }
 
@@ -263,31 +269,36 @@ namespace ZalveRia.Tests
             Ui.Run(() =>
             {
                 string path = AppDomain.CurrentDomain.BaseDirectory + "MDCXSQ";
-                PromoStoreRequestItemModel left = new PromoStoreRequestItemModel
-                {
-                    items = new List<PromoStoreRequestItem>
-                    {
-                        new PromoStoreRequestItem { PRODUCT_ID = "10001", PRODUCT_NAME = "苹果", QUANTITY = 1, PROMO_REASON = "01", FAULT_TYPE_MEMO = "临期" },
-                        new PromoStoreRequestItem { PRODUCT_ID = "10003", PRODUCT_NAME = "橙子", QUANTITY = 2, PROMO_REASON = "03", FAULT_TYPE_MEMO = "滞销" },
-                    }
-                };
-                File.WriteAllText(path, JsonConvert.SerializeObject(left));
                 PromotionApply f = Ui.Open<PromotionApply>();
+                Ui.Answer(Reason("01"), Ui.Num("1"), Reason("03"), Ui.Num("2"));
+                Ui.Field<TextBox>(f, "txtProductId").Text = "10001";
+                Ui.Call(f, "btnOK_Click");
+                Ui.Field<TextBox>(f, "txtProductId").Text = "10003";
+                Ui.Call(f, "btnOK_Click");
+                //返回控制台：保存未完成的明细
+                Ui.Call(f, "btnBackHome_Click");
+                Assert.True(File.Exists(path));
+
+                f = Ui.Open<PromotionApply>();
                 Assert.False(File.Exists(path));
                 GridView gv = Ui.Field<GridView>(f, "gvData");
                 Assert.Equal(2, gv.RowCount);
                 Assert.Equal(1, gv.FocusedRowHandle);
+                Assert.Equal(new[] { 1m, 2m }, Items(f).Select(p => p.QUANTITY.Value));
+                Assert.Equal(new[] { "临期", "滞销" }, Items(f).Select(p => p.FAULT_TYPE_MEMO));
 
                 //删除单品：焦点行
                 Ui.Call(f, "btnDeleteProduct_Click");
                 Assert.Equal("10001", Assert.Single(Items(f)).PRODUCT_ID);
                 Assert.Equal(1, gv.RowCount);
-                //删除单据：确认后清空
+                //删除单据：确认后清空，返回控制台不写文件
                 Ui.Answer(Ui.Ok);
                 Ui.Call(f, "btnDeleteAll_Click");
                 Assert.Equal(new[] { "确定要删除单据吗？" }, Ui.Messages);
                 Assert.Equal(0, gv.RowCount);
                 Assert.Null(Items(f));
+                Ui.Call(f, "btnBackHome_Click");
+                Assert.False(File.Exists(path));
             });
         }
     }

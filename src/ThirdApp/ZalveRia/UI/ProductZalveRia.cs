@@ -745,6 +745,11 @@ namespace ZalveRia
         #region 返回控制台
         private void btnBackHome_Click(object sender, EventArgs e)
         {
+            //保存未完成的单据
+            if (!panel_query.Visible && items != null && items.Count > 0)
+            {
+                PosCommons.CommonMethod.DevMethod.WriteFile(AppDomain.CurrentDomain.BaseDirectory + "MDBS", new DeliveryMDBSModel { items = items });
+            }
             this.Close();
         }
         #endregion
