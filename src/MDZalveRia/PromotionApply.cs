@@ -648,7 +648,10 @@ namespace ZalveRia
                             gvData.FocusedRowHandle = items.Count - 1;
                         }
                     }
-                    deleteFile();
+                    if (flag)
+                    {
+                        deleteFile();
+                    }
                 }
             }
             catch (Exception ex)

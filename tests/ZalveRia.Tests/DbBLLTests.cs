@@ -118,6 +118,37 @@ namespace ZalveRia.Tests
         }
 
         [Fact]
+        public void InsertDeliveryKeepsTheWarehousesALineNames()
+        {
+            DeliveryHeaderModel header = Header(null);
+            List<DeliveryItemModel> lines = Lines(header, null);
+            lines.Add(new DeliveryItemModel { DOC_ID = header.DOC_ID, LINE_NO = 2, PRODUCT_ID = "10002", QUANTITY = 2, FACILITY_ID = "S001-F", FACILITY_ID_TO = "S001-W" });
+            Assert.Equal("S", DbBLL.InsertDelivery(header, lines).flag);
+            Assert.Equal(1, Rows("INVENTORY_TRANSFER WHERE BASE_ENTRY=@DOC_ID AND PRODUCT_ID='10001' AND FACILITY_ID='S001-W' AND ONHAND=-3", new SqlParameter("@DOC_ID", header.DOC_ID)));
+            Assert.Equal(1, Rows("INVENTORY_TRANSFER WHERE BASE_ENTRY=@DOC_ID AND PRODUCT_ID='10002' AND FACILITY_ID='S001-F' AND ONHAND=-2", new SqlParameter("@DOC_ID", header.DOC_ID)));
+            Assert.Equal(1, Rows("INVENTORY_TRANSFER WHERE BASE_ENTRY=@DOC_ID AND PRODUCT_ID='10002' AND FACILITY_ID='S001-W' AND ONHAND=2", new SqlParameter("@DOC_ID", header.DOC_ID)));
+        }
+
+        private static ReturnBaseModel PromoRequest(string id, string baseEntry)
+        {
+            PromoStoreRequestHead head = new PromoStoreRequestHead { DOC_ID = id, BASE_ENTRY = baseEntry, PRODUCT_STORE_ID = "S001", DOC_STATUS = "1", PROMO_HOURS = 8, PROMO_REBATE = 0.8m, IS_SYNC = "0" };
+            PromoStoreRequestItem item = new PromoStoreRequestItem { DOC_ID = id, BASE_ENTRY = baseEntry, PRODUCT_ID = "10001", QUANTITY = 4, IS_SYNC = "0" };
+            return DbBLL.InsertPromoModel(head, new List<PromoStoreRequestItem> { item });
+        }
+
+        [Fact]
+        public void PromoRequestOnAParentRequestTakesTheParentOnce()
+        {
+            string parent = "CXT" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            Assert.Equal("S", PromoRequest(parent, null).flag);
+            Assert.Equal("S", PromoRequest(parent + "A", parent).flag);
+            Assert.Equal(1, Rows("PROMO_STORE_REQUEST_HEAD WHERE DOC_ID=@DOC_ID AND DOC_STATUS='1' AND STATUS='2'", new SqlParameter("@DOC_ID", parent)));
+            ReturnBaseModel again = PromoRequest(parent + "B", parent);
+            Assert.Equal("F", again.flag);
+            Assert.Contains("已请", again.msg);
+        }
+
+        [Fact]
         public void InsertDeliveryRefusesPlansThatCannotBeTaken()
         {
             DeliveryHeaderModel missing = Header("YK-NONE");

@@ -48,6 +48,11 @@ namespace PosCommons.Model.Temp
         public string DOC_STATUS { get; set; }
 
         /// <summary>
+        /// 业务状态
+        /// </summary>
+        public string STATUS { get; set; }
+
+        /// <summary>
         /// 促销原因
         /// </summary>
         public string PROMO_REASON { get; set; }

@@ -441,7 +441,7 @@ namespace ZalveRia
                         items.Clear();
                     }
                     gcData.DataSource = null;
-                    MessageUtil.ShowMessageBox("添加成功.", "提示信息", MsgBoxType.MBT_ERROR);
+                    MessageUtil.ShowMessageBox("添加成功.", "提示信息");
                 }
                 else
                 {
@@ -480,7 +480,10 @@ namespace ZalveRia
                         }
                     }
                     //删除文件
-                    deleteFile();
+                    if (isa)
+                    {
+                        deleteFile();
+                    }
                 }
             }
             catch (Exception ex)

@@ -390,7 +390,7 @@ namespace ZalveRia.DAL
                                 }
                             }
                         }
-                        else
+                        else if (string.IsNullOrEmpty(item.FACILITY_ID))
                         {
                             item.FACILITY_ID = inventoryId;
                         }
@@ -546,7 +546,7 @@ namespace ZalveRia.DAL
                                 }
                             }
                         }
-                        else
+                        else if (string.IsNullOrEmpty(item.FACILITY_ID_TO))
                         {
                             item.FACILITY_ID_TO = inventoryIdTo;
                         }
@@ -621,10 +621,10 @@ namespace ZalveRia.DAL
                 }
                 catch (Exception ex)
                 {
+                    tran.Rollback();
                     baseDb.Close();
                     returnMoedl.msg = ex.Message;
                     returnMoedl.flag = "F";
-                    tran.Rollback();
                     return returnMoedl;
                 }
                 finally
@@ -1625,15 +1625,15 @@ namespace ZalveRia.DAL
                 return returnMoedl;
             }
 
-            //判断父单号存在并为移库计划
+            //判断父单号存在并为促销申请
             if (!string.IsNullOrEmpty(header.BASE_ENTRY))
             {
                 StringBuilder cm = new StringBuilder();
-                cm.Append(" SELECT * FROM DELIVERY_COMMAND_HEADER WHERE DOC_ID=@DOC_ID ");
+                cm.Append(" SELECT * FROM PROMO_STORE_REQUEST_HEAD WHERE DOC_ID=@DOC_ID ");
                 SqlParameter[] cmParameters ={
                                                  new SqlParameter("@DOC_ID",header.BASE_ENTRY)
                                              };
-                List<DeliveryCommandHeaderModel> cms = baseDb.GetDataSql<DeliveryCommandHeaderModel>(cm.ToString(), cmParameters);
+                List<PromoStoreRequestHead> cms = baseDb.GetDataSql<PromoStoreRequestHead>(cm.ToString(), cmParameters);
                 if (cms == null || cms.Count <= 0)
                 {
                     returnMoedl.flag = "F";
@@ -1713,10 +1713,10 @@ namespace ZalveRia.DAL
                 }
                 catch (Exception ex)
                 {
+                    tran.Rollback();
                     baseDb.Close();
                     returnMoedl.msg = ex.Message;
                     returnMoedl.flag = "F";
-                    tran.Rollback();
                     return returnMoedl;
                 }
                 finally
@@ -1801,7 +1801,7 @@ namespace ZalveRia.DAL
                 {
                     return false;
                 }
-                string businessStatus = string.IsNullOrEmpty(dchs[0].DOC_STATUS) ? "0" : dchs[0].DOC_STATUS;
+                string businessStatus = string.IsNullOrEmpty(dchs[0].STATUS) ? "0" : dchs[0].STATUS;
                 if (!(dchs[0].DOC_STATUS.Equals(Convert.ToInt32(CommonMethod.DocStatus.确认).ToString()) && businessStatus.Equals(Convert.ToInt32(CommonMethod.BusinessStatus.新建).ToString())))
                 {
                     return false;
@@ -1809,10 +1809,10 @@ namespace ZalveRia.DAL
 
                 //接受成功判断
                 StringBuilder sbCommand = new StringBuilder();
-                sbCommand.Append(" UPDATE PROMO_STORE_REQUEST_HEAD SET  DOC_STATUS=@DOC_STATUS ,  IS_SYNC=@IS_SYNC WHERE DOC_ID=@DOC_ID ");
+                sbCommand.Append(" UPDATE PROMO_STORE_REQUEST_HEAD SET  STATUS=@STATUS ,  IS_SYNC=@IS_SYNC WHERE DOC_ID=@DOC_ID ");
                 SqlParameter[] parCommand ={
                                              new SqlParameter("@DOC_ID",docId),
-                                             new SqlParameter("@DOC_STATUS",Convert.ToInt32(CommonMethod.BusinessStatus.已请).ToString()),
+                                             new SqlParameter("@STATUS",Convert.ToInt32(CommonMethod.BusinessStatus.已请).ToString()),
                                              new SqlParameter("@IS_SYNC","0")
                                          };
                 int keHuFanKui = dataBase.updateData(sbCommand.ToString(), parCommand, conn, tran);
