@@ -31,7 +31,7 @@ namespace ZalveRia.BLL
         public static ReturnBaseModel MovementTypeDeliveryData(string productStoreId, ref List<MovementTypeModel> list)
         {
             DbDAL dal = new DbDAL();
-            return dal.MovementTypeDeliveryData(productStoreId, ref list); ;
+            return dal.MovementTypeDeliveryData(productStoreId, ref list);
         }
 
         /// <summary>
@@ -89,12 +89,12 @@ namespace ZalveRia.BLL
         /// <summary>
         /// 查询出库单
         /// </summary>
-        /// <param name="heasders"></param>
+        /// <param name="headers"></param>
         /// <returns></returns>
-        public static ReturnBaseModel DeliveryCommandData(string productStoreId, ref List<DeliveryCommandHeaderDtlModel> heasders)
+        public static ReturnBaseModel DeliveryCommandData(string productStoreId, ref List<DeliveryCommandHeaderDtlModel> headers)
         {
             DbDAL dal = new DbDAL();
-            return dal.DeliveryCommandData(productStoreId,ref heasders);
+            return dal.DeliveryCommandData(productStoreId,ref headers);
         }
 
         /// <summary>

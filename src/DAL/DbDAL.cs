@@ -26,7 +26,7 @@ namespace ZalveRia.DAL
         /// <returns></returns>
         public ReturnBaseModel ProductStoreData(ref List<ProductStoreModel> list)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             try
             {
                 StringBuilder sql = new StringBuilder();
@@ -37,14 +37,14 @@ namespace ZalveRia.DAL
                                               new SqlParameter("@PRODUCT_STORE_ID",UserModel.UserLoginModel.PRODUCT_STORE_ID)
                                           };
                 list = db.GetDataSql<ProductStoreModel>(sql.ToString(), parameters);
-                returnMoedl.flag = "S";
-                return returnMoedl;
+                returnModel.flag = "S";
+                return returnModel;
             }
             catch (Exception ex)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
+                return returnModel;
             }
         }
         /// <summary>
@@ -54,7 +54,7 @@ namespace ZalveRia.DAL
         /// <param name="list"></param>
         public ReturnBaseModel MovementTypeDeliveryData(string productStoreId, ref List<MovementTypeModel> list)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             try
             {
                 StringBuilder sql = new StringBuilder();
@@ -83,14 +83,14 @@ namespace ZalveRia.DAL
                                               new SqlParameter("@PRODUCT_STORE_ID",UserModel.UserLoginModel.PRODUCT_STORE_ID)
                                           };
                 list = db.GetDataSql<MovementTypeModel>(sql.ToString(), parameters);
-                returnMoedl.flag = "S";
-                return returnMoedl;
+                returnModel.flag = "S";
+                return returnModel;
             }
             catch (Exception ex)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
+                return returnModel;
             }
         }
         /// <summary>
@@ -100,7 +100,7 @@ namespace ZalveRia.DAL
         /// <returns></returns>
         public ReturnBaseModel ProductCategoryData(ref List<ProductCategoryModel> list)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             try
             {
                 StringBuilder sql = new StringBuilder();
@@ -112,15 +112,15 @@ namespace ZalveRia.DAL
 
                 DataBase db = new DataBase();
                 list = db.GetDataSql<ProductCategoryModel>(sql.ToString(), null);
-                returnMoedl.flag = "S";
-                returnMoedl.msg = "操作成功.";
-                return returnMoedl;
+                returnModel.flag = "S";
+                returnModel.msg = "操作成功.";
+                return returnModel;
             }
             catch (Exception ex)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
+                return returnModel;
             }
         }
 
@@ -132,7 +132,7 @@ namespace ZalveRia.DAL
         /// <returns></returns>
         public ReturnBaseModel ProductData(string categoryId, ref List<ProductModel> list)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             try
             {
                 StringBuilder sql = new StringBuilder();
@@ -150,14 +150,14 @@ namespace ZalveRia.DAL
                 DataBase db = new DataBase();
                 list = db.GetDataSql<ProductModel>(sql.ToString(), parameters);
 
-                returnMoedl.flag = "S";
-                return returnMoedl;
+                returnModel.flag = "S";
+                return returnModel;
             }
             catch (Exception ex)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
+                return returnModel;
             }
         }
 
@@ -169,7 +169,7 @@ namespace ZalveRia.DAL
         /// <returns></returns>
         public ReturnBaseModel ProductDataByProductId(string productId, ref List<ProductModel> list)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             try
             {
                 StringBuilder sql = new StringBuilder();
@@ -187,14 +187,14 @@ namespace ZalveRia.DAL
                 DataBase db = new DataBase();
                 list = db.GetDataSql<ProductModel>(sql.ToString(), parameters);
 
-                returnMoedl.flag = "S";
-                return returnMoedl;
+                returnModel.flag = "S";
+                return returnModel;
             }
             catch (Exception ex)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
+                return returnModel;
             }
         }
         /// <summary>
@@ -202,19 +202,19 @@ namespace ZalveRia.DAL
         /// </summary>
         public ReturnBaseModel InsertDelivery(DeliveryHeaderModel header, List<DeliveryItemModel> items)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             DataBase baseDb = new DataBase();
             if (header == null)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = "移库单头数据为空.";
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = "移库单头数据为空.";
+                return returnModel;
             }
             else if (items == null || items.Count <= 0)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = "移库单明细数据为空.";
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = "移库单明细数据为空.";
+                return returnModel;
             }
 
             //判断父单号存在并为移库计划
@@ -228,16 +228,16 @@ namespace ZalveRia.DAL
                 List<DeliveryCommandHeaderModel> cms = baseDb.GetDataSql<DeliveryCommandHeaderModel>(cm.ToString(), cmParameters);
                 if (cms == null || cms.Count <= 0)
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "根据父单号没有查询到对应的移库计划.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "根据父单号没有查询到对应的移库计划.";
+                    return returnModel;
                 }
 
                 if (string.IsNullOrEmpty(cms[0].DOC_STATUS))
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = header.BASE_ENTRY + ":单据状态为空.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = header.BASE_ENTRY + ":单据状态为空.";
+                    return returnModel;
                 }
                 string businessStatus = string.IsNullOrEmpty(cms[0].STATUS) ? "0" : cms[0].STATUS;
                 if (!(cms[0].DOC_STATUS.Equals(Convert.ToInt32(CommonMethod.DocStatus.确认).ToString())))
@@ -250,9 +250,9 @@ namespace ZalveRia.DAL
                         case 4: desc = "作废"; break;
                         default: desc = "非确认"; break;
                     }
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "移库计划单： " + header.BASE_ENTRY + ":单据是：" + desc + "状态,不能移库!";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "移库计划单： " + header.BASE_ENTRY + ":单据是：" + desc + "状态,不能移库!";
+                    return returnModel;
                 }
                 if (!(businessStatus.Equals(Convert.ToInt32(CommonMethod.BusinessStatus.新建).ToString())))
                 {
@@ -263,9 +263,9 @@ namespace ZalveRia.DAL
                         case 1: desc = "部分已请"; break;
                         case 2: desc = "已请"; break;
                     }
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "移库计划单: " + header.BASE_ENTRY + "操作是：" + desc + "状态,不能移库!";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "移库计划单: " + header.BASE_ENTRY + "操作是：" + desc + "状态,不能移库!";
+                    return returnModel;
                 }
 
             }
@@ -281,10 +281,10 @@ namespace ZalveRia.DAL
                     if (!data)
                     {
                         tran.Rollback();
-                        returnMoedl.flag = "F";
-                        returnMoedl.msg = message;
+                        returnModel.flag = "F";
+                        returnModel.msg = message;
 
-                        return returnMoedl;
+                        return returnModel;
                     }
 
                     #region 出库
@@ -318,17 +318,17 @@ namespace ZalveRia.DAL
                                 if (Convert.ToInt32(countObj) == 0)
                                 {
                                     tran.Rollback();
-                                    returnMoedl.flag = "F";
-                                    returnMoedl.msg = "移库计划出库仓库不是本门仓库,不能移库.";
-                                    return returnMoedl;
+                                    returnModel.flag = "F";
+                                    returnModel.msg = "移库计划出库仓库不是本门仓库,不能移库.";
+                                    return returnModel;
                                 }
                             }
                             else
                             {
                                 tran.Rollback();
-                                returnMoedl.flag = "F";
-                                returnMoedl.msg = "出库仓库不是本门仓库,不能移库.";
-                                return returnMoedl;
+                                returnModel.flag = "F";
+                                returnModel.msg = "出库仓库不是本门仓库,不能移库.";
+                                return returnModel;
                             }
                             #endregion
                         }
@@ -383,9 +383,9 @@ namespace ZalveRia.DAL
                                     else
                                     {
                                         tran.Rollback();
-                                        returnMoedl.flag = "F";
-                                        returnMoedl.msg = "出库仓库为空,不能移库.";
-                                        return returnMoedl;
+                                        returnModel.flag = "F";
+                                        returnModel.msg = "出库仓库为空,不能移库.";
+                                        return returnModel;
                                     }
                                 }
                             }
@@ -398,18 +398,18 @@ namespace ZalveRia.DAL
                         if (string.IsNullOrEmpty(item.FACILITY_ID))
                         {
                             tran.Rollback();
-                            returnMoedl.flag = "F";
-                            returnMoedl.msg = "出库仓库为空,不能移库.";
-                            return returnMoedl;
+                            returnModel.flag = "F";
+                            returnModel.msg = "出库仓库为空,不能移库.";
+                            return returnModel;
                         }
 
                         string transferToKey = SetUpUUID.getTransferUUID();
                         if (string.IsNullOrEmpty(transferToKey))
                         {
                             tran.Rollback();
-                            returnMoedl.flag = "F";
-                            returnMoedl.msg = "获取移库单号失败.";
-                            return returnMoedl;
+                            returnModel.flag = "F";
+                            returnModel.msg = "获取移库单号失败.";
+                            return returnModel;
                         }
                         TransferModel transferToModel = new TransferModel
                         {
@@ -437,9 +437,9 @@ namespace ZalveRia.DAL
                     if (!transferTo)
                     {
                         tran.Rollback();
-                        returnMoedl.flag = "F";
-                        returnMoedl.msg = message;
-                        return returnMoedl;
+                        returnModel.flag = "F";
+                        returnModel.msg = message;
+                        return returnModel;
                     }
 
                     #endregion
@@ -475,17 +475,17 @@ namespace ZalveRia.DAL
                                 if (Convert.ToInt32(countObj) == 0)
                                 {
                                     tran.Rollback();
-                                    returnMoedl.flag = "F";
-                                    returnMoedl.msg = "出库仓库不是本门仓库,不能移库.";
-                                    return returnMoedl;
+                                    returnModel.flag = "F";
+                                    returnModel.msg = "出库仓库不是本门仓库,不能移库.";
+                                    return returnModel;
                                 }
                             }
                             else
                             {
                                 tran.Rollback();
-                                returnMoedl.flag = "F";
-                                returnMoedl.msg = "出库仓库不是本门仓库,不能移库.";
-                                return returnMoedl;
+                                returnModel.flag = "F";
+                                returnModel.msg = "出库仓库不是本门仓库,不能移库.";
+                                return returnModel;
                             }
                             #endregion
                         }
@@ -539,9 +539,9 @@ namespace ZalveRia.DAL
                                     else
                                     {
                                         tran.Rollback();
-                                        returnMoedl.flag = "F";
-                                        returnMoedl.msg = "出库仓库为空,不能移库.";
-                                        return returnMoedl;
+                                        returnModel.flag = "F";
+                                        returnModel.msg = "出库仓库为空,不能移库.";
+                                        return returnModel;
                                     }
                                 }
                             }
@@ -555,17 +555,17 @@ namespace ZalveRia.DAL
                         if (string.IsNullOrEmpty(item.FACILITY_ID_TO))
                         {
                             tran.Rollback();
-                            returnMoedl.flag = "F";
-                            returnMoedl.msg = "入库仓库为空,不能移库.";
-                            return returnMoedl;
+                            returnModel.flag = "F";
+                            returnModel.msg = "入库仓库为空,不能移库.";
+                            return returnModel;
                         }
                         string transferFromKey = SetUpUUID.getTransferUUID();
                         if (string.IsNullOrEmpty(transferFromKey))
                         {
                             tran.Rollback();
-                            returnMoedl.flag = "F";
-                            returnMoedl.msg = "获取Transfer单号失败.";
-                            return returnMoedl;
+                            returnModel.flag = "F";
+                            returnModel.msg = "获取Transfer单号失败.";
+                            return returnModel;
                         }
                         TransferModel transferFromModel = new TransferModel
                         {
@@ -593,9 +593,9 @@ namespace ZalveRia.DAL
                     if (!transferFrom)
                     {
                         tran.Rollback();
-                        returnMoedl.flag = "F";
-                        returnMoedl.msg = "在途仓库存增加失败.";
-                        return returnMoedl;
+                        returnModel.flag = "F";
+                        returnModel.msg = "在途仓库存增加失败.";
+                        return returnModel;
                     }
 
                     #endregion
@@ -608,31 +608,31 @@ namespace ZalveRia.DAL
                         if (!command)
                         {
                             tran.Rollback();
-                            returnMoedl.flag = "F";
-                            returnMoedl.msg = message;
-                            return returnMoedl;
+                            returnModel.flag = "F";
+                            returnModel.msg = message;
+                            return returnModel;
                         }
                     }
 
                     tran.Commit();
                     baseDb.Close();
-                    returnMoedl.flag = "S";
-                    returnMoedl.msg = "保存成功.";
+                    returnModel.flag = "S";
+                    returnModel.msg = "保存成功.";
                 }
                 catch (Exception ex)
                 {
                     tran.Rollback();
                     baseDb.Close();
-                    returnMoedl.msg = ex.Message;
-                    returnMoedl.flag = "F";
-                    return returnMoedl;
+                    returnModel.msg = ex.Message;
+                    returnModel.flag = "F";
+                    return returnModel;
                 }
                 finally
                 {
                     baseDb.Close();
                 }
             }
-            return returnMoedl;
+            return returnModel;
         }
 
         #region 移库
@@ -687,9 +687,9 @@ namespace ZalveRia.DAL
         /// <param name="items"></param>
         /// <param name="tran"></param>
         /// <param name="conn"></param>
-        /// <param name="meaasge"></param>
+        /// <param name="message"></param>
         /// <returns></returns>
-        private bool insertTransfer(List<TransferModel> items, SqlTransaction tran, SqlConnection conn, ref string meaasge)
+        private bool insertTransfer(List<TransferModel> items, SqlTransaction tran, SqlConnection conn, ref string message)
         {
             try
             {
@@ -708,7 +708,7 @@ namespace ZalveRia.DAL
             }
             catch (Exception ex)
             {
-                meaasge = ex.Message;
+                message = ex.Message;
                 return false;
             }
             return true;
@@ -814,8 +814,8 @@ namespace ZalveRia.DAL
                                              new SqlParameter("@STATUS",Convert.ToInt32(CommonMethod.DocStatus.接受).ToString()),
                                              new SqlParameter("@IS_SYNC","0")
                                          };
-                int keHuFanKui = dataBase.updateData(sbCommand.ToString(), parCommand, conn, tran);
-                if (keHuFanKui != 1)
+                int updateData = dataBase.updateData(sbCommand.ToString(), parCommand, conn, tran);
+                if (updateData != 1)
                 {
                     return false;
                 }
@@ -944,7 +944,7 @@ namespace ZalveRia.DAL
         /// <returns></returns>
         public ReturnBaseModel DeliveryFacilityFByCommandDocId(string docId, string productStoreId, ref FacilityModel facility)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             try
             {
                 StringBuilder sb = new StringBuilder();
@@ -995,14 +995,14 @@ namespace ZalveRia.DAL
                         facility = null;
                     }
                 }
-                returnMoedl.flag = "S";
-                return returnMoedl;
+                returnModel.flag = "S";
+                return returnModel;
             }
             catch (Exception ex)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
+                return returnModel;
             }
         }
 
@@ -1016,7 +1016,7 @@ namespace ZalveRia.DAL
         /// <returns></returns>
         public ReturnBaseModel DeliveryFacilityTByCommandDocId(string docId, string productStoreId, ref FacilityModel facility)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             try
             {
                 StringBuilder sb = new StringBuilder();
@@ -1067,15 +1067,15 @@ namespace ZalveRia.DAL
                         facility = null;
                     }
                 }
-                returnMoedl.flag = "S";
-                return returnMoedl;
+                returnModel.flag = "S";
+                return returnModel;
             }
             catch (Exception ex)
             {
 
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
+                return returnModel;
             }
 
         }
@@ -1084,11 +1084,11 @@ namespace ZalveRia.DAL
         /// 查询在途门店的移库计划单头
         /// </summary>
         /// <param name="productStoreId"></param>
-        /// <param name="heasders"></param>
+        /// <param name="headers"></param>
         /// <returns></returns>
-        public ReturnBaseModel DeliveryCommandData(string productStoreId, ref List<DeliveryCommandHeaderDtlModel> heasders)
+        public ReturnBaseModel DeliveryCommandData(string productStoreId, ref List<DeliveryCommandHeaderDtlModel> headers)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             try
             {
                 StringBuilder sql = new StringBuilder();
@@ -1106,17 +1106,17 @@ namespace ZalveRia.DAL
                 SqlParameter[] parameters ={
                                               new SqlParameter("@PRODUCT_STORE_ID",productStoreId)
                                           };
-                heasders = db.GetDataSql<DeliveryCommandHeaderDtlModel>(sql.ToString(), parameters);
+                headers = db.GetDataSql<DeliveryCommandHeaderDtlModel>(sql.ToString(), parameters);
 
-                returnMoedl.flag = "S";
-                returnMoedl.msg = "操作成功.";
-                return returnMoedl;
+                returnModel.flag = "S";
+                returnModel.msg = "操作成功.";
+                return returnModel;
             }
             catch (Exception ex)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
+                return returnModel;
             }
         }
 
@@ -1128,7 +1128,7 @@ namespace ZalveRia.DAL
         /// <returns></returns>
         public ReturnBaseModel DeliveryCommandItemDataById(string docId, ref List<DeliveryCommandItemDtlModel> items)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             try
             {
                 DataBase db = new DataBase();
@@ -1145,16 +1145,16 @@ namespace ZalveRia.DAL
                                               new SqlParameter("@DOC_ID", docId)
                                           };
                 items = db.GetDataSql<DeliveryCommandItemDtlModel>(sql.ToString(), parameters);
-                returnMoedl.flag = "S";
-                returnMoedl.msg = "操作成功.";
-                return returnMoedl;
+                returnModel.flag = "S";
+                returnModel.msg = "操作成功.";
+                return returnModel;
             }
             catch (Exception ex)
             {
 
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
+                return returnModel;
             }
         }
 
@@ -1166,7 +1166,7 @@ namespace ZalveRia.DAL
         /// <param name="model"></param>
         public ReturnBaseModel DllControl(string productStoreId, string type, ref DllConstantModel model)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             try
             {
                 StringBuilder sb = new StringBuilder();
@@ -1232,15 +1232,15 @@ namespace ZalveRia.DAL
                         model = null;
                     }
                 }
-                returnMoedl.flag = "S";
-                returnMoedl.msg = "操作成功.";
-                return returnMoedl;
+                returnModel.flag = "S";
+                returnModel.msg = "操作成功.";
+                return returnModel;
             }
             catch (Exception ex)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
+                return returnModel;
             }
 
         }
@@ -1254,7 +1254,7 @@ namespace ZalveRia.DAL
         /// <returns></returns>
         public ReturnBaseModel UpdateDeliveryCommandPlan(string docId, string userId)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             try
             {
 
@@ -1267,23 +1267,23 @@ namespace ZalveRia.DAL
                 List<DeliveryCommandHeaderModel> dchs = db.GetDataSql<DeliveryCommandHeaderModel>(sbHeader.ToString(), parHeader);
                 if (dchs == null || dchs.Count <= 0)
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "没有查询到对应的移库计划.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "没有查询到对应的移库计划.";
+                    return returnModel;
                 }
 
                 if (string.IsNullOrEmpty(dchs[0].DOC_STATUS))
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = docId + ":单据状态为空.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = docId + ":单据状态为空.";
+                    return returnModel;
                 }
                 string businessStatus = string.IsNullOrEmpty(dchs[0].STATUS) ? "0" : dchs[0].STATUS;
                 if (!(dchs[0].DOC_STATUS.Equals(Convert.ToInt32(CommonMethod.DocStatus.确认).ToString()) && businessStatus.Equals(Convert.ToInt32(CommonMethod.BusinessStatus.新建).ToString())))
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "移库计划单 " + docId + ":单据不是确定状态或操作不是未清状态.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "移库计划单 " + docId + ":单据不是确定状态或操作不是未清状态.";
+                    return returnModel;
                 }
 
                 StringBuilder sb = new StringBuilder();
@@ -1298,20 +1298,20 @@ namespace ZalveRia.DAL
                 int updateData = db.updateData(sb.ToString(), parameters);
                 if (updateData != 1)
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "操作失败.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "操作失败.";
+                    return returnModel;
                 }
 
-                returnMoedl.flag = "S";
-                returnMoedl.msg = "操作成功.";
-                return returnMoedl;
+                returnModel.flag = "S";
+                returnModel.msg = "操作成功.";
+                return returnModel;
             }
             catch (Exception ex)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
+                return returnModel;
             }
         }
 
@@ -1321,7 +1321,7 @@ namespace ZalveRia.DAL
         /// <returns></returns>
         public ReturnBaseModel FaultTypeData(string type, ref List<FaultTypeModel> list)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             try
             {
                 DataBase db = new DataBase();
@@ -1340,15 +1340,15 @@ namespace ZalveRia.DAL
                     list = db.GetDataSql<FaultTypeModel>(sql.ToString(), null);
                 }
 
-                returnMoedl.flag = "S";
-                returnMoedl.msg = "操作成功.";
-                return returnMoedl;
+                returnModel.flag = "S";
+                returnModel.msg = "操作成功.";
+                return returnModel;
             }
             catch (Exception ex)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
+                return returnModel;
             }
         }
 
@@ -1363,43 +1363,43 @@ namespace ZalveRia.DAL
         /// <returns></returns>
         public ReturnBaseModel DeliveryHeaderData(string startTime, string endTime, string type, string productStoreId, ref List<DeliveryHeaderDtlModel> list)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             try
             {
                 if (string.IsNullOrEmpty(startTime))
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "请输入开始时间.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "请输入开始时间.";
+                    return returnModel;
                 }
                 if (string.IsNullOrEmpty(type))
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "请输入出库类型.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "请输入出库类型.";
+                    return returnModel;
                 }
                 if (string.IsNullOrEmpty(endTime))
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "请输入结束时间.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "请输入结束时间.";
+                    return returnModel;
                 }
 
                 DateTime st;
                 bool a = DateTime.TryParse(startTime, out st);
                 if (!a)
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "开始时间输入不正确.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "开始时间输入不正确.";
+                    return returnModel;
                 }
                 DateTime et;
                 bool b = DateTime.TryParse(endTime, out et);
                 if (!b)
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "结束时间输入不正确.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "结束时间输入不正确.";
+                    return returnModel;
                 }
                 DataBase db = new DataBase();
                 StringBuilder sql = new StringBuilder();
@@ -1420,21 +1420,21 @@ namespace ZalveRia.DAL
                                               new SqlParameter("@PRODUCT_STORE_ID",productStoreId),      
                                           };
                 list = db.GetDataSql<DeliveryHeaderDtlModel>(sql.ToString(), parameters);
-                returnMoedl.flag = "S";
-                returnMoedl.msg = "操作成功.";
-                return returnMoedl;
+                returnModel.flag = "S";
+                returnModel.msg = "操作成功.";
+                return returnModel;
             }
             catch (Exception ex)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
+                return returnModel;
             }
         }
         //查询未盘点商品
         public ReturnBaseModel getProductsSaleStatus(string status, ref List<GetNoProduct> list)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             try
             {
 
@@ -1479,15 +1479,15 @@ namespace ZalveRia.DAL
                                                 new SqlParameter("@PRODUCT_STORE_ID", (object)UserModel.UserLoginModel.PRODUCT_STORE_ID ?? DBNull.Value)
                                             };
                 list = baseDb.GetDataSql<GetNoProduct>(sql.ToString(), parameters);
-                returnMoedl.flag = "S";
-                returnMoedl.msg = "操作成功.";
-                return returnMoedl;
+                returnModel.flag = "S";
+                returnModel.msg = "操作成功.";
+                return returnModel;
             }
             catch (Exception ex)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
+                return returnModel;
             }
         }
         /// <summary>
@@ -1497,14 +1497,14 @@ namespace ZalveRia.DAL
         /// <param name="list"></param>
         public ReturnBaseModel DeliveryItemDataByDocId(string docId, ref List<DeliveryItemDtlModel> list)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             try
             {
                 if (string.IsNullOrEmpty(docId))
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "请输入单号.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "请输入单号.";
+                    return returnModel;
                 }
                 DataBase db = new DataBase();
                 StringBuilder sql = new StringBuilder();
@@ -1520,16 +1520,16 @@ namespace ZalveRia.DAL
                                           };
                 list = db.GetDataSql<DeliveryItemDtlModel>(sql.ToString(), parameters);
 
-                returnMoedl.flag = "S";
-                returnMoedl.msg = "操作成功.";
-                return returnMoedl;
+                returnModel.flag = "S";
+                returnModel.msg = "操作成功.";
+                return returnModel;
             }
             catch (Exception ex)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
 
-                return returnMoedl;
+                return returnModel;
             }
         }
 
@@ -1541,14 +1541,14 @@ namespace ZalveRia.DAL
         /// <returns></returns>
         public ReturnBaseModel FacilityData(string productStoreId, ref List<FacilityModel> list)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             try
             {
                 if (string.IsNullOrEmpty(productStoreId))
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "请添加门店编号.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "请添加门店编号.";
+                    return returnModel;
                 }
                 DataBase db = new DataBase();
                 StringBuilder sql = new StringBuilder();
@@ -1562,15 +1562,15 @@ namespace ZalveRia.DAL
                                               new SqlParameter("@PRODUCT_STORE_ID",productStoreId)
                                           };
                 list = db.GetDataSql<FacilityModel>(sql.ToString(), parameters);
-                returnMoedl.flag = "S";
-                returnMoedl.msg = "操作成功.";
-                return returnMoedl;
+                returnModel.flag = "S";
+                returnModel.msg = "操作成功.";
+                return returnModel;
             }
             catch (Exception ex)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
+                return returnModel;
             }
         }
         /// <summary>
@@ -1579,7 +1579,7 @@ namespace ZalveRia.DAL
         /// <returns></returns>
         public ReturnBaseModel PromotinType(string flCode, ref List<ZdevParamContent> list)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             #region
             try
             {
@@ -1590,15 +1590,15 @@ namespace ZalveRia.DAL
                                           };
 
                 list = baseDb.GetDataSql<ZdevParamContent>(sql, parameters);
-                returnMoedl.flag = "S";
-                returnMoedl.msg = "操作成功.";
-                return returnMoedl;
+                returnModel.flag = "S";
+                returnModel.msg = "操作成功.";
+                return returnModel;
             }
             catch (Exception ex)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
+                return returnModel;
             }
             #endregion
         }
@@ -1610,19 +1610,19 @@ namespace ZalveRia.DAL
         /// <returns></returns>
         public ReturnBaseModel InsertPromoModel(PromoStoreRequestHead header, List<PromoStoreRequestItem> items)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             DataBase baseDb = new DataBase();
             if (header == null)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = "移库单头数据为空.";
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = "移库单头数据为空.";
+                return returnModel;
             }
             else if (items == null || items.Count <= 0)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = "移库单明细数据为空.";
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = "移库单明细数据为空.";
+                return returnModel;
             }
 
             //判断父单号存在并为促销申请
@@ -1636,16 +1636,16 @@ namespace ZalveRia.DAL
                 List<PromoStoreRequestHead> cms = baseDb.GetDataSql<PromoStoreRequestHead>(cm.ToString(), cmParameters);
                 if (cms == null || cms.Count <= 0)
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "根据父单号没有查询到对应的移库计划.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "根据父单号没有查询到对应的移库计划.";
+                    return returnModel;
                 }
 
                 if (string.IsNullOrEmpty(cms[0].DOC_STATUS))
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = header.BASE_ENTRY + ":单据状态为空.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = header.BASE_ENTRY + ":单据状态为空.";
+                    return returnModel;
                 }
                 string businessStatus = string.IsNullOrEmpty(cms[0].STATUS) ? "0" : cms[0].STATUS;
                 if (!(cms[0].DOC_STATUS.Equals(Convert.ToInt32(CommonMethod.DocStatus.确认).ToString())))
@@ -1658,9 +1658,9 @@ namespace ZalveRia.DAL
                         case 4: desc = "作废"; break;
                         default: desc = "非确认"; break;
                     }
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "移库计划单： " + header.BASE_ENTRY + ":单据是：" + desc + "状态,不能移库!";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "移库计划单： " + header.BASE_ENTRY + ":单据是：" + desc + "状态,不能移库!";
+                    return returnModel;
                 }
                 if (!(businessStatus.Equals(Convert.ToInt32(CommonMethod.BusinessStatus.新建).ToString())))
                 {
@@ -1671,9 +1671,9 @@ namespace ZalveRia.DAL
                         case 1: desc = "部分已请"; break;
                         case 2: desc = "已请"; break;
                     }
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "移库计划单: " + header.BASE_ENTRY + "操作是：" + desc + "状态,不能移库!";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "移库计划单: " + header.BASE_ENTRY + "操作是：" + desc + "状态,不能移库!";
+                    return returnModel;
                 }
 
             }
@@ -1689,9 +1689,9 @@ namespace ZalveRia.DAL
                     if (!data)
                     {
                         tran.Rollback();
-                        returnMoedl.flag = "F";
-                        returnMoedl.msg = message;
-                        return returnMoedl;
+                        returnModel.flag = "F";
+                        returnModel.msg = message;
+                        return returnModel;
                     }
                     //判断是否否新添加文件。
                     if (!string.IsNullOrEmpty(header.BASE_ENTRY))
@@ -1701,30 +1701,30 @@ namespace ZalveRia.DAL
                         if (!command)
                         {
                             tran.Rollback();
-                            returnMoedl.flag = "F";
-                            returnMoedl.msg = message;
-                            return returnMoedl;
+                            returnModel.flag = "F";
+                            returnModel.msg = message;
+                            return returnModel;
                         }
                     }
                     tran.Commit();
                     baseDb.Close();
-                    returnMoedl.flag = "S";
-                    returnMoedl.msg = "保存成功.";
+                    returnModel.flag = "S";
+                    returnModel.msg = "保存成功.";
                 }
                 catch (Exception ex)
                 {
                     tran.Rollback();
                     baseDb.Close();
-                    returnMoedl.msg = ex.Message;
-                    returnMoedl.flag = "F";
-                    return returnMoedl;
+                    returnModel.msg = ex.Message;
+                    returnModel.flag = "F";
+                    return returnModel;
                 }
                 finally
                 {
                     baseDb.Close();
                 }
             }
-            return returnMoedl;
+            return returnModel;
         }
 
         #region 移库
@@ -1815,8 +1815,8 @@ namespace ZalveRia.DAL
                                              new SqlParameter("@STATUS",Convert.ToInt32(CommonMethod.BusinessStatus.已请).ToString()),
                                              new SqlParameter("@IS_SYNC","0")
                                          };
-                int keHuFanKui = dataBase.updateData(sbCommand.ToString(), parCommand, conn, tran);
-                if (keHuFanKui != 1)
+                int updateData = dataBase.updateData(sbCommand.ToString(), parCommand, conn, tran);
+                if (updateData != 1)
                 {
                     return false;
                 }
@@ -1835,14 +1835,14 @@ namespace ZalveRia.DAL
 
         public ReturnBaseModel PromoStoreRequestDataByDocId(string docId, ref List<PromoStoreRequestItem> list)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             try
             {
                 if (string.IsNullOrEmpty(docId))
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "请输入单号.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "请输入单号.";
+                    return returnModel;
                 }
                 DataBase db = new DataBase();
                 StringBuilder sql = new StringBuilder();
@@ -1859,16 +1859,16 @@ namespace ZalveRia.DAL
                                           };
                 list = db.GetDataSql<PromoStoreRequestItem>(sql.ToString(), parameters);
 
-                returnMoedl.flag = "S";
-                returnMoedl.msg = "操作成功.";
-                return returnMoedl;
+                returnModel.flag = "S";
+                returnModel.msg = "操作成功.";
+                return returnModel;
             }
             catch (Exception ex)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
 
-                return returnMoedl;
+                return returnModel;
             }
         }
 
@@ -1883,38 +1883,38 @@ namespace ZalveRia.DAL
         /// <returns></returns>
         public ReturnBaseModel PromoStoreRequestHeaderData(string startTime, string endTime,string productStoreId, ref List<PromoStoreRequestHead> list)
         {
-            ReturnBaseModel returnMoedl = new ReturnBaseModel();
+            ReturnBaseModel returnModel = new ReturnBaseModel();
             try
             {
                 if (string.IsNullOrEmpty(startTime))
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "请输入开始时间.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "请输入开始时间.";
+                    return returnModel;
                 }
                
                 if (string.IsNullOrEmpty(endTime))
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "请输入结束时间.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "请输入结束时间.";
+                    return returnModel;
                 }
 
                 DateTime st;
                 bool a = DateTime.TryParse(startTime, out st);
                 if (!a)
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "开始时间输入不正确.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "开始时间输入不正确.";
+                    return returnModel;
                 }
                 DateTime et;
                 bool b = DateTime.TryParse(endTime, out et);
                 if (!b)
                 {
-                    returnMoedl.flag = "F";
-                    returnMoedl.msg = "结束时间输入不正确.";
-                    return returnMoedl;
+                    returnModel.flag = "F";
+                    returnModel.msg = "结束时间输入不正确.";
+                    return returnModel;
                 }
                 DataBase db = new DataBase();
                 StringBuilder sql = new StringBuilder();
@@ -1934,15 +1934,15 @@ namespace ZalveRia.DAL
                                               new SqlParameter("@PRODUCT_STORE_ID",productStoreId),      
                                           };
                 list = db.GetDataSql<PromoStoreRequestHead>(sql.ToString(), parameters);
-                returnMoedl.flag = "S";
-                returnMoedl.msg = "操作成功.";
-                return returnMoedl;
+                returnModel.flag = "S";
+                returnModel.msg = "操作成功.";
+                return returnModel;
             }
             catch (Exception ex)
             {
-                returnMoedl.flag = "F";
-                returnMoedl.msg = ex.Message;
-                return returnMoedl;
+                returnModel.flag = "F";
+                returnModel.msg = ex.Message;
+                return returnModel;
             }
         }
 
