@@ -311,8 +311,7 @@ namespace ZalveRia.DAL
                                                        };
 
                             #endregion
-                            object countObj = null;
-                            countObj = baseDb.ExecuteScalar(sb.ToString(), parameters, conn, tran);
+                            object countObj = baseDb.ExecuteScalar(sb.ToString(), parameters, conn, tran);
                             if (countObj != null)
                             {
                                 if (Convert.ToInt32(countObj) == 0)
@@ -468,8 +467,7 @@ namespace ZalveRia.DAL
                                                        };
 
                             #endregion
-                            object countObj = null;
-                            countObj = baseDb.ExecuteScalar(sb.ToString(), parameters, conn, tran);
+                            object countObj = baseDb.ExecuteScalar(sb.ToString(), parameters, conn, tran);
                             if (countObj != null)
                             {
                                 if (Convert.ToInt32(countObj) == 0)
@@ -653,7 +651,7 @@ namespace ZalveRia.DAL
                 string sql = null;
                 SqlParameter[] paras ={
                                       };
-                bool conversion = DataConvert<DeliveryHeaderModel>(header, ref sql, ref paras, "DELIVERY_HEADER");
+                DataConvert<DeliveryHeaderModel>(header, ref sql, ref paras, "DELIVERY_HEADER");
                 int updateData = dataBase.updateData(sql, paras, conn, tran);
                 if (updateData != 1)
                 {
@@ -665,7 +663,7 @@ namespace ZalveRia.DAL
                 {
                     sql = null;
                     paras = new SqlParameter[] { };
-                    conversion = DataConvert<DeliveryItemModel>(item, ref sql, ref paras, "DELIVERY_ITEM");
+                    DataConvert<DeliveryItemModel>(item, ref sql, ref paras, "DELIVERY_ITEM");
                     updateData = dataBase.updateData(sql, paras, conn, tran);
                     if (updateData != 1)
                     {
@@ -698,7 +696,7 @@ namespace ZalveRia.DAL
                 {
                     string sql = null;
                     SqlParameter[] paras = { };
-                    bool conversion = DataConvert<TransferModel>(item, ref sql, ref paras, "INVENTORY_TRANSFER");
+                    DataConvert<TransferModel>(item, ref sql, ref paras, "INVENTORY_TRANSFER");
                     int updateData = dataBase.updateData(sql, paras, conn, tran);
                     if (updateData <= 0)
                     {
@@ -733,7 +731,7 @@ namespace ZalveRia.DAL
                 string sql = null;
                 SqlParameter[] paras = {
                                       };
-                bool conversion = DataConvert<ReceiveCommandHeaderModel>(header, ref sql, ref paras, "RECEIVE_COMMAND_HEADER");
+                DataConvert<ReceiveCommandHeaderModel>(header, ref sql, ref paras, "RECEIVE_COMMAND_HEADER");
                 int updateData = dataBase.updateData(sql, paras, conn, tran);
                 if (updateData != 1)
                 {
@@ -743,7 +741,7 @@ namespace ZalveRia.DAL
                 paras = null;
                 foreach (var item in items)
                 {
-                    conversion = DataConvert<ReceiveCommandItemModel>(item, ref sql, ref paras, "RECEIVE_COMMAND_ITEM");
+                    DataConvert<ReceiveCommandItemModel>(item, ref sql, ref paras, "RECEIVE_COMMAND_ITEM");
                     updateData = dataBase.updateData(sql, paras, conn, tran);
                     if (updateData != 1)
                     {
@@ -754,7 +752,7 @@ namespace ZalveRia.DAL
                 {
                     foreach (var box in boxs)
                     {
-                        conversion = DataConvert<ReceiveCommandBoxModel>(box, ref sql, ref paras, "RECEIVE_COMMAND_BOX");
+                        DataConvert<ReceiveCommandBoxModel>(box, ref sql, ref paras, "RECEIVE_COMMAND_BOX");
                         updateData = dataBase.updateData(sql, paras, conn, tran);
                         if (updateData != 1)
                         {
@@ -955,8 +953,7 @@ namespace ZalveRia.DAL
                 SqlParameter[] parameters ={
                                               new SqlParameter("@DOC_ID",docId)
                                           };
-                List<FacilityModel> list = null;
-                list = db.GetDataSql<FacilityModel>(sb.ToString(), parameters);
+                List<FacilityModel> list = db.GetDataSql<FacilityModel>(sb.ToString(), parameters);
                 if (list != null && list.Count > 0)
                 {
                     facility = list[0];
@@ -984,7 +981,6 @@ namespace ZalveRia.DAL
                                                        new SqlParameter("@DOC_ID",docId),
                                                        new SqlParameter("@PRODUCT_STORE_ID",productStoreId)
                                                     };
-                    list = null;
                     list = db.GetDataSql<FacilityModel>(sb.ToString(), parameters);
                     if (list != null && list.Count > 0)
                     {
@@ -1027,8 +1023,7 @@ namespace ZalveRia.DAL
                 SqlParameter[] parameters ={
                                               new SqlParameter("@DOC_ID",docId)
                                           };
-                List<FacilityModel> list = null;
-                list = db.GetDataSql<FacilityModel>(sb.ToString(), parameters);
+                List<FacilityModel> list = db.GetDataSql<FacilityModel>(sb.ToString(), parameters);
                 if (list != null && list.Count > 0)
                 {
                     facility = list[0];
@@ -1056,7 +1051,6 @@ namespace ZalveRia.DAL
                                                         new SqlParameter("@DOC_ID",docId),
                                                         new SqlParameter("@PRODUCT_STORE_ID",productStoreId)
                                                     };
-                    list = null;
                     list = db.GetDataSql<FacilityModel>(sb.ToString(), parameters);
                     if (list != null && list.Count > 0)
                     {
@@ -1179,8 +1173,7 @@ namespace ZalveRia.DAL
                                               new SqlParameter("@CONSTANT_NAME",type)
                                           };
                 DataBase db = new DataBase();
-                List<DllConstantModel> list = null;
-                list = db.GetDataSql<DllConstantModel>(sb.ToString(), parameters);
+                List<DllConstantModel> list = db.GetDataSql<DllConstantModel>(sb.ToString(), parameters);
                 if (list != null && list.Count > 0)
                 {
                     if (!string.IsNullOrEmpty(list[0].CONSTANT_VALUE))
@@ -1198,7 +1191,6 @@ namespace ZalveRia.DAL
                                                             new SqlParameter("@STORE_ID","DEFAULT"),
                                                             new SqlParameter("@CONSTANT_NAME",type)
                                                         };
-                        list = null;
                         list = db.GetDataSql<DllConstantModel>(sb.ToString(), parameters);
                         if (list != null && list.Count > 0)
                         {
@@ -1221,7 +1213,6 @@ namespace ZalveRia.DAL
                                                         new SqlParameter("@STORE_ID","DEFAULT"),
                                                         new SqlParameter("@CONSTANT_NAME",type)
                                                     };
-                    list = null;
                     list = db.GetDataSql<DllConstantModel>(sb.ToString(), parameters);
                     if (list != null && list.Count > 0)
                     {
@@ -1386,16 +1377,14 @@ namespace ZalveRia.DAL
                 }
 
                 DateTime st;
-                bool a = DateTime.TryParse(startTime, out st);
-                if (!a)
+                if (!DateTime.TryParse(startTime, out st))
                 {
                     returnModel.flag = "F";
                     returnModel.msg = "开始时间输入不正确.";
                     return returnModel;
                 }
                 DateTime et;
-                bool b = DateTime.TryParse(endTime, out et);
-                if (!b)
+                if (!DateTime.TryParse(endTime, out et))
                 {
                     returnModel.flag = "F";
                     returnModel.msg = "结束时间输入不正确.";
@@ -1745,7 +1734,7 @@ namespace ZalveRia.DAL
                 string sql = null;
                 SqlParameter[] paras ={
                                       };
-                bool conversion = DataConvert<PromoStoreRequestHead>(header, ref sql, ref paras, "PROMO_STORE_REQUEST_HEAD");
+                DataConvert<PromoStoreRequestHead>(header, ref sql, ref paras, "PROMO_STORE_REQUEST_HEAD");
                 int updateData = dataBase.updateData(sql, paras, conn, tran);
                 if (updateData != 1)
                 {
@@ -1757,7 +1746,7 @@ namespace ZalveRia.DAL
                 {
                     sql = null;
                     paras = new SqlParameter[] { };
-                    conversion = DataConvert<PromoStoreRequestItem>(item, ref sql, ref paras, "PROMO_STORE_REQUEST_ITEM");
+                    DataConvert<PromoStoreRequestItem>(item, ref sql, ref paras, "PROMO_STORE_REQUEST_ITEM");
                     updateData = dataBase.updateData(sql, paras, conn, tran);
                     if (updateData != 1)
                     {
@@ -1901,16 +1890,14 @@ namespace ZalveRia.DAL
                 }
 
                 DateTime st;
-                bool a = DateTime.TryParse(startTime, out st);
-                if (!a)
+                if (!DateTime.TryParse(startTime, out st))
                 {
                     returnModel.flag = "F";
                     returnModel.msg = "开始时间输入不正确.";
                     return returnModel;
                 }
                 DateTime et;
-                bool b = DateTime.TryParse(endTime, out et);
-                if (!b)
+                if (!DateTime.TryParse(endTime, out et))
                 {
                     returnModel.flag = "F";
                     returnModel.msg = "结束时间输入不正确.";
