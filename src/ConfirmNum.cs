@@ -41,14 +41,14 @@ namespace ZalveRia
         {
         }
 
-        public ConfirmNum(string productId, string productName, bool pointEnable = false)
+        public ConfirmNum(string productId, string productName, bool pointDisabled = false)
         {
             InitializeComponent();
 
             label_productId.Text = productId;
             label_productName.Text = productName;
 
-            if (pointEnable)
+            if (pointDisabled)
             {
                 this.simpleButtonPoint.Enabled = false;
             }
