@@ -1968,7 +1968,7 @@ namespace ZalveRia
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "ProductZalveRia";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.ProductStockTransfer_Load);
+            this.Load += new System.EventHandler(this.ProductZalveRia_Load);
             this.Resize += new System.EventHandler(this.ProductZalveRia_Resize);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

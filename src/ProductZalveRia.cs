@@ -153,8 +153,7 @@ namespace ZalveRia
 
             if (Convert.ToDecimal(form.label4.Text) > 0 && form.stableStatus.bColor == System.Drawing.Color.Red)
             {
-                bool isok = Decimal.TryParse(form.label4.Text, out weight);
-                if (!isok)
+                if (!Decimal.TryParse(form.label4.Text, out weight))
                 {
                     MessageUtil.ShowMessageBox("获取净重失败.", "提示信息", MsgBoxType.MBT_WARNING, 0);
                     return;
@@ -469,7 +468,7 @@ namespace ZalveRia
                 if (System.IO.File.Exists(filePath))
                 {
                     DeliveryMDBSModel mod = null;
-                    bool isa = PosCommons.CommonMethod.DevMethod.ReadFile<DeliveryMDBSModel>(filePath, ref mod);
+                    bool isRead = PosCommons.CommonMethod.DevMethod.ReadFile<DeliveryMDBSModel>(filePath, ref mod);
                     if (mod != null)
                     {
                         items = mod.items;
@@ -480,7 +479,7 @@ namespace ZalveRia
                         }
                     }
                     //删除文件
-                    if (isa)
+                    if (isRead)
                     {
                         deleteFile();
                     }
@@ -500,7 +499,7 @@ namespace ZalveRia
                 string filePath = AppDomain.CurrentDomain.BaseDirectory + "MDBS";
                 if (System.IO.File.Exists(filePath))
                 {
-                    bool isS = PosCommons.CommonMethod.DevMethod.DeleteFile(filePath);
+                    PosCommons.CommonMethod.DevMethod.DeleteFile(filePath);
                 }
             }
             catch (Exception ex)
@@ -575,8 +574,8 @@ namespace ZalveRia
                     this.items = null;
                     currentP = 1;
                     pageT = 0;
-                    ReturnBaseModel b = BLL.DbBLL.DeliveryItemDataByDocId(mod.DOC_ID, ref items);
-                    if (b.flag == "S")
+                    ReturnBaseModel rbm = BLL.DbBLL.DeliveryItemDataByDocId(mod.DOC_ID, ref items);
+                    if (rbm.flag == "S")
                     {
                         gcData.DataSource = items;
                         if (items.Count > 0)
@@ -590,7 +589,7 @@ namespace ZalveRia
                     }
                     else
                     {
-                        MessageUtil.ShowMessageBox(b.msg, "提示信息", MsgBoxType.MBT_ERROR);
+                        MessageUtil.ShowMessageBox(rbm.msg, "提示信息", MsgBoxType.MBT_ERROR);
                         return;
                     }
                 }
@@ -700,7 +699,7 @@ namespace ZalveRia
         #endregion
 
         #region 加载
-        private void ProductStockTransfer_Load(object sender, EventArgs e)
+        private void ProductZalveRia_Load(object sender, EventArgs e)
         {
             try
             {

@@ -274,12 +274,12 @@ namespace ZalveRia
             {
                 if (currentPP * pageSP - pageSP > 0)//可以向上翻页
                 {
-                    int xi = 0;
+                    int lastFlag = 0;
                     if (gvHeaderData.FocusedRowHandle % pageSP == 0)
                     {
-                        xi = 1;
+                        lastFlag = 1;
                     }
-                    gvHeaderData.FocusedRowHandle = (currentPP - 1 - xi) * pageSP;
+                    gvHeaderData.FocusedRowHandle = (currentPP - 1 - lastFlag) * pageSP;
                 }
                 else
                 {
@@ -292,12 +292,12 @@ namespace ZalveRia
             {
                 if (currentP * pageS - pageS > 0)//可以向上翻页
                 {
-                    int xi = 0;
+                    int lastFlag = 0;
                     if (gvData.FocusedRowHandle % pageS == 0)
                     {
-                        xi = 1;
+                        lastFlag = 1;
                     }
-                    gvData.FocusedRowHandle = (currentP - 1 - xi) * pageS;
+                    gvData.FocusedRowHandle = (currentP - 1 - lastFlag) * pageS;
                 }
                 else
                 {
@@ -352,8 +352,7 @@ namespace ZalveRia
             }
             else if (Convert.ToDecimal(form.label4.Text) > 0 && form.stableStatus.bColor == Color.Red)
             {
-                bool flag = decimal.TryParse(form.label4.Text, out weight);
-                if (!flag)
+                if (!decimal.TryParse(form.label4.Text, out weight))
                 {
                     MessageUtil.ShowMessageBox("获取净重失败.", "提示信息", MsgBoxType.MBT_ERROR, 0);
                     return;
@@ -602,7 +601,6 @@ namespace ZalveRia
                     REMARK = p.PROMO_REASON,
                 }).ToList();
 
-                returnModel = null;
                 returnModel = DbBLL.InsertPromoModel(header, itemList);
                 if (returnModel != null && returnModel.flag.Equals("S"))
                 {
@@ -638,7 +636,7 @@ namespace ZalveRia
                 if (File.Exists(path))
                 {
                     PromoStoreRequestItemModel jsonModel = null;
-                    bool flag = DevMethod.ReadFile(path, ref jsonModel);
+                    bool isRead = DevMethod.ReadFile(path, ref jsonModel);
                     if (jsonModel != null)
                     {
                         items = jsonModel.items;
@@ -648,7 +646,7 @@ namespace ZalveRia
                             gvData.FocusedRowHandle = items.Count - 1;
                         }
                     }
-                    if (flag)
+                    if (isRead)
                     {
                         deleteFile();
                     }
@@ -667,7 +665,7 @@ namespace ZalveRia
                 string path = AppDomain.CurrentDomain.BaseDirectory + "MDCXSQ";
                 if (File.Exists(path))
                 {
-                    bool flag = DevMethod.DeleteFile(path);
+                    DevMethod.DeleteFile(path);
                 }
             }
             catch (Exception ex)
@@ -922,7 +920,7 @@ namespace ZalveRia
                 }
                 else
                 {
-                    if (Convert.ToDecimal(promotionWinNum.digitalKeyboardPromotion1.NumberDisplay.Text) > Convert.ToDecimal(24) || Convert.ToDecimal(promotionWinNum.digitalKeyboardPromotion1.NumberDisplay.Text) <= 0)
+                    if (Convert.ToDecimal(promotionWinNum.digitalKeyboardPromotion1.NumberDisplay.Text) > 24 || Convert.ToDecimal(promotionWinNum.digitalKeyboardPromotion1.NumberDisplay.Text) <= 0)
                     {
                         PosCommons.UI.MessageDialog.showDialog("提示", MessageDialog.MessageDialogStyle.Information, "请输入大于“0”，小于“24”的促销时长！");
                         return;
